@@ -125,7 +125,18 @@ namespace ZalveRix.DB
         public Entity.item getItemInfo(string code)
         {
             Entity.item i = new Entity.item();
-
+            DataTable dt = ItemQuery(code);
+            if (dt.Rows.Count > 0)
+            {
+                DataRow r = dt.Rows[0];
+                i.ID = int.Parse(r["ID"].ToString());
+                i.ItemCode = r["ItemCode"].ToString();
+                i.ItemDescription = r["ItemDescription"].ToString();
+                i.UnitName = r["UnitName"].ToString();
+                i.QtyinUnite = int.Parse(r["QtyinUnite"].ToString());
+                i.ItemPrice = decimal.Parse(r["ItemPrice"].ToString());
+                i.ItemBPrice = decimal.Parse(r["ItemBPrice"].ToString());
+            }
             return i;
         }
 

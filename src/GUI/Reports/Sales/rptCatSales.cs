@@ -1,11 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ZalveRix.DAL;
-using ZalveRix.Entity;
-using ZalveRix.DBL;
-using ZalveRix.AppLogic;
-using ZalveRix.AppLogic.BaseForms;
 using ZalveRix.GUI.Items;
 
 namespace ZalveRix.GUI.Reports.Sales

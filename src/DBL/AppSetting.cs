@@ -1,0 +1,17 @@
+using System.Configuration;
+
+namespace DBL
+{
+    /// <summary>The program's settings, read from App.config's appSettings.</summary>
+    public class AppSetting
+    {
+        /// <summary>The width of the item codes that getNewItemCode counts.</summary>
+        public static int AutoCodeLen { get; set; } = Int("AutoCodeLen", 5);
+
+        internal static string Get(string key, string fallback) => ConfigurationManager.AppSettings[key] ?? fallback;
+
+        internal static int Int(string key, int fallback) => int.TryParse(Get(key, ""), out int v) ? v : fallback;
+
+        internal static bool Bool(string key) => bool.TryParse(Get(key, ""), out bool v) && v;
+    }
+}

@@ -18,6 +18,7 @@ namespace ZalveRix
             this.menuMain = new System.Windows.Forms.MenuStrip();
             this.mnuReports = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuStock = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSalesmanReport = new System.Windows.Forms.ToolStripMenuItem();
             this.menuMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -39,9 +40,17 @@ namespace ZalveRix
             // 
             // mnuReports
             // 
+            this.mnuReports.DropDownItems.Add(this.mnuSalesmanReport);
             this.mnuReports.Name = "mnuReports";
             this.mnuReports.Size = new System.Drawing.Size(60, 20);
             this.mnuReports.Text = "التقارير";
+            // 
+            // mnuSalesmanReport
+            // 
+            this.mnuSalesmanReport.Name = "mnuSalesmanReport";
+            this.mnuSalesmanReport.Size = new System.Drawing.Size(220, 22);
+            this.mnuSalesmanReport.Text = "تقرير المندوب";
+            this.mnuSalesmanReport.Click += new System.EventHandler(this.mnuSalesmanReport_Click);
             // 
             // frmMain
             // 
@@ -65,5 +74,6 @@ namespace ZalveRix
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuReports;
         private System.Windows.Forms.ToolStripMenuItem mnuStock;
+        private System.Windows.Forms.ToolStripMenuItem mnuSalesmanReport;
     }
 }

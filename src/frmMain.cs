@@ -11,6 +11,11 @@ namespace ZalveRix
             InitializeComponent();
         }
 
+        private void mnuSalesmanReport_Click(object sender, EventArgs e)
+        {
+            OpenScreen(new GUI.SALESMAN.frmReport());
+        }
+
         /// <summary>Opens a screen inside the main window.</summary>
         private void OpenScreen(Form screen)
         {

@@ -29,6 +29,60 @@ namespace DBL
             }
         }
 
+        /// <summary>
+        /// Runs a query and gives its rows; each property of the parameters object is bound as
+        /// @Name. The table has no rows if the query fails, and the error is logged.
+        /// </summary>
+        protected DataTable GetTable(string query, object parameters = null)
+        {
+            DataTable table = new DataTable();
+            this.Connect();
+            cmd = Command(query, parameters);
+            adapt = new SqlDataAdapter(cmd);
+            try
+            {
+                adapt.Fill(table);
+            }
+            catch (SqlException e)
+            {
+                ErrorLog.ErrLog(e.ToString());
+            }
+            finally
+            {
+                this.disConnect();
+            }
+            return table;
+        }
+
+        /// <summary>Runs a statement (the parameters as GetTable's); gives the first value of its last result, or null.</summary>
+        protected object Execute(string query, object parameters = null)
+        {
+            this.Connect();
+            cmd = Command(query, parameters);
+            try
+            {
+                return cmd.ExecuteScalar();
+            }
+            catch (SqlException e)
+            {
+                ErrorLog.ErrLog(e.ToString());
+                return null;
+            }
+            finally
+            {
+                this.disConnect();
+            }
+        }
+
+        private SqlCommand Command(string query, object parameters)
+        {
+            SqlCommand command = new SqlCommand(query, con);
+            if (parameters != null)
+                foreach (System.ComponentModel.PropertyDescriptor p in System.ComponentModel.TypeDescriptor.GetProperties(parameters))
+                    command.Parameters.AddWithValue("@" + p.Name, p.GetValue(parameters) ?? System.DBNull.Value);
+            return command;
+        }
+
         public void disConnect()
         {
             if (con != null && con.State != ConnectionState.Closed)

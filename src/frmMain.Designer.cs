@@ -19,6 +19,7 @@ namespace ZalveRix
             this.mnuReports = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuStock = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSalesmanReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCatSales = new System.Windows.Forms.ToolStripMenuItem();
             this.menuMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -41,6 +42,7 @@ namespace ZalveRix
             // mnuReports
             // 
             this.mnuReports.DropDownItems.Add(this.mnuSalesmanReport);
+            this.mnuReports.DropDownItems.Add(this.mnuCatSales);
             this.mnuReports.Name = "mnuReports";
             this.mnuReports.Size = new System.Drawing.Size(60, 20);
             this.mnuReports.Text = "التقارير";
@@ -51,6 +53,13 @@ namespace ZalveRix
             this.mnuSalesmanReport.Size = new System.Drawing.Size(220, 22);
             this.mnuSalesmanReport.Text = "تقرير المندوب";
             this.mnuSalesmanReport.Click += new System.EventHandler(this.mnuSalesmanReport_Click);
+            // 
+            // mnuCatSales
+            // 
+            this.mnuCatSales.Name = "mnuCatSales";
+            this.mnuCatSales.Size = new System.Drawing.Size(220, 22);
+            this.mnuCatSales.Text = "مبيعات مجموعة أصناف";
+            this.mnuCatSales.Click += new System.EventHandler(this.mnuCatSales_Click);
             // 
             // frmMain
             // 
@@ -74,6 +83,7 @@ namespace ZalveRix
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuReports;
         private System.Windows.Forms.ToolStripMenuItem mnuStock;
+        private System.Windows.Forms.ToolStripMenuItem mnuCatSales;
         private System.Windows.Forms.ToolStripMenuItem mnuSalesmanReport;
     }
 }

@@ -16,6 +16,11 @@ namespace ZalveRix
             OpenScreen(new GUI.SALESMAN.frmReport());
         }
 
+        private void mnuCatSales_Click(object sender, EventArgs e)
+        {
+            OpenScreen(new GUI.Reports.Sales.rptCatSales());
+        }
+
         /// <summary>Opens a screen inside the main window.</summary>
         private void OpenScreen(Form screen)
         {

@@ -8,6 +8,9 @@ namespace DBL
         /// <summary>The width of the item codes that getNewItemCode counts.</summary>
         public static int AutoCodeLen { get; set; } = Int("AutoCodeLen", 5);
 
+        /// <summary>Shows the car/driver option of the category sales report.</summary>
+        public static bool CrsDrvOpt { get; set; } = Bool("CrsDrvOpt");
+
         internal static string Get(string key, string fallback) => ConfigurationManager.AppSettings[key] ?? fallback;
 
         internal static int Int(string key, int fallback) => int.TryParse(Get(key, ""), out int v) ? v : fallback;

@@ -30,8 +30,8 @@ namespace DBL
         }
 
         /// <summary>
-        /// Runs a query and gives its rows; each property of the parameters object is bound as
-        /// @Name. The table has no rows if the query fails, and the error is logged.
+        /// Runs a query and gives its rows; each property of the parameters object (or each entry
+        /// of a dictionary) is bound as @Name. The table has no rows if the query fails, and the error is logged.
         /// </summary>
         protected DataTable GetTable(string query, object parameters = null)
         {
@@ -77,7 +77,10 @@ namespace DBL
         private SqlCommand Command(string query, object parameters)
         {
             SqlCommand command = new SqlCommand(query, con);
-            if (parameters != null)
+            if (parameters is System.Collections.Generic.IDictionary<string, object> named)
+                foreach (var p in named)
+                    command.Parameters.AddWithValue("@" + p.Key, p.Value ?? System.DBNull.Value);
+            else if (parameters != null)
                 foreach (System.ComponentModel.PropertyDescriptor p in System.ComponentModel.TypeDescriptor.GetProperties(parameters))
                     command.Parameters.AddWithValue("@" + p.Name, p.GetValue(parameters) ?? System.DBNull.Value);
             return command;

@@ -20,6 +20,7 @@ namespace ZalveRix
             this.mnuStock = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSalesmanReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCatSales = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuInvProf = new System.Windows.Forms.ToolStripMenuItem();
             this.menuMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -43,6 +44,7 @@ namespace ZalveRix
             // 
             this.mnuReports.DropDownItems.Add(this.mnuSalesmanReport);
             this.mnuReports.DropDownItems.Add(this.mnuCatSales);
+            this.mnuReports.DropDownItems.Add(this.mnuInvProf);
             this.mnuReports.Name = "mnuReports";
             this.mnuReports.Size = new System.Drawing.Size(60, 20);
             this.mnuReports.Text = "التقارير";
@@ -60,6 +62,13 @@ namespace ZalveRix
             this.mnuCatSales.Size = new System.Drawing.Size(220, 22);
             this.mnuCatSales.Text = "مبيعات مجموعة أصناف";
             this.mnuCatSales.Click += new System.EventHandler(this.mnuCatSales_Click);
+            // 
+            // mnuInvProf
+            // 
+            this.mnuInvProf.Name = "mnuInvProf";
+            this.mnuInvProf.Size = new System.Drawing.Size(220, 22);
+            this.mnuInvProf.Text = "أرباح الفواتير";
+            this.mnuInvProf.Click += new System.EventHandler(this.mnuInvProf_Click);
             // 
             // frmMain
             // 
@@ -83,6 +92,7 @@ namespace ZalveRix
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuReports;
         private System.Windows.Forms.ToolStripMenuItem mnuStock;
+        private System.Windows.Forms.ToolStripMenuItem mnuInvProf;
         private System.Windows.Forms.ToolStripMenuItem mnuCatSales;
         private System.Windows.Forms.ToolStripMenuItem mnuSalesmanReport;
     }

@@ -21,6 +21,11 @@ namespace ZalveRix
             OpenScreen(new GUI.Reports.Sales.rptCatSales());
         }
 
+        private void mnuInvProf_Click(object sender, EventArgs e)
+        {
+            OpenScreen(new Reports.frmInvProf());
+        }
+
         /// <summary>Opens a screen inside the main window.</summary>
         private void OpenScreen(Form screen)
         {

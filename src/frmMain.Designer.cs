@@ -21,6 +21,7 @@ namespace ZalveRix
             this.mnuSalesmanReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCatSales = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuInvProf = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSalesReport = new System.Windows.Forms.ToolStripMenuItem();
             this.menuMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -45,6 +46,7 @@ namespace ZalveRix
             this.mnuReports.DropDownItems.Add(this.mnuSalesmanReport);
             this.mnuReports.DropDownItems.Add(this.mnuCatSales);
             this.mnuReports.DropDownItems.Add(this.mnuInvProf);
+            this.mnuReports.DropDownItems.Add(this.mnuSalesReport);
             this.mnuReports.Name = "mnuReports";
             this.mnuReports.Size = new System.Drawing.Size(60, 20);
             this.mnuReports.Text = "التقارير";
@@ -70,6 +72,13 @@ namespace ZalveRix
             this.mnuInvProf.Text = "أرباح الفواتير";
             this.mnuInvProf.Click += new System.EventHandler(this.mnuInvProf_Click);
             // 
+            // mnuSalesReport
+            // 
+            this.mnuSalesReport.Name = "mnuSalesReport";
+            this.mnuSalesReport.Size = new System.Drawing.Size(220, 22);
+            this.mnuSalesReport.Text = "الفواتير والسندات بالأيام";
+            this.mnuSalesReport.Click += new System.EventHandler(this.mnuSalesReport_Click);
+            // 
             // frmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -92,6 +101,7 @@ namespace ZalveRix
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuReports;
         private System.Windows.Forms.ToolStripMenuItem mnuStock;
+        private System.Windows.Forms.ToolStripMenuItem mnuSalesReport;
         private System.Windows.Forms.ToolStripMenuItem mnuInvProf;
         private System.Windows.Forms.ToolStripMenuItem mnuCatSales;
         private System.Windows.Forms.ToolStripMenuItem mnuSalesmanReport;

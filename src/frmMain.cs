@@ -26,6 +26,11 @@ namespace ZalveRix
             OpenScreen(new Reports.frmInvProf());
         }
 
+        private void mnuSalesReport_Click(object sender, EventArgs e)
+        {
+            OpenScreen(new Reports.frmSalesReport());
+        }
+
         /// <summary>Opens a screen inside the main window.</summary>
         private void OpenScreen(Form screen)
         {

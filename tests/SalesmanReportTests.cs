@@ -16,7 +16,6 @@ namespace Program.Tests
         public SalesmanReportTests()
         {
             TestDb.Create();
-            DBL.VAT.VATOBJ.ISVAT = true;
             TestDb.Exec("insert into SalesmenTable values (1, 'أحمد علي'), (2, 'خالد سعيد')");
             int item = TestDb.AddItem("S1", "شاي");
             Doc(3, 1, 20260105, 1, 0, 13.5m, (item, 2, 50, 5, 30));

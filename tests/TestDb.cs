@@ -30,6 +30,10 @@ namespace Program.Tests
             }
             DBL.cDB.ConnectionString = "Data Source=" + file;
             DBL.ErrorLog.LogFile = file + ".log";
+            // The settings each test starts from.
+            DBL.TAX.get().ISTAX = false;
+            DBL.VAT.VATOBJ.ISVAT = true;
+            DBL.cUserCookie.Lang = 'A';
             return file;
         }
 

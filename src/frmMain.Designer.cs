@@ -22,6 +22,7 @@ namespace ZalveRix
             this.mnuCatSales = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuInvProf = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSalesReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuStockAmount = new System.Windows.Forms.ToolStripMenuItem();
             this.menuMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -47,6 +48,7 @@ namespace ZalveRix
             this.mnuReports.DropDownItems.Add(this.mnuCatSales);
             this.mnuReports.DropDownItems.Add(this.mnuInvProf);
             this.mnuReports.DropDownItems.Add(this.mnuSalesReport);
+            this.mnuReports.DropDownItems.Add(this.mnuStockAmount);
             this.mnuReports.Name = "mnuReports";
             this.mnuReports.Size = new System.Drawing.Size(60, 20);
             this.mnuReports.Text = "التقارير";
@@ -79,6 +81,13 @@ namespace ZalveRix
             this.mnuSalesReport.Text = "الفواتير والسندات بالأيام";
             this.mnuSalesReport.Click += new System.EventHandler(this.mnuSalesReport_Click);
             // 
+            // mnuStockAmount
+            // 
+            this.mnuStockAmount.Name = "mnuStockAmount";
+            this.mnuStockAmount.Size = new System.Drawing.Size(220, 22);
+            this.mnuStockAmount.Text = "قيمة المخزون";
+            this.mnuStockAmount.Click += new System.EventHandler(this.mnuStockAmount_Click);
+            // 
             // frmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -101,6 +110,7 @@ namespace ZalveRix
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuReports;
         private System.Windows.Forms.ToolStripMenuItem mnuStock;
+        private System.Windows.Forms.ToolStripMenuItem mnuStockAmount;
         private System.Windows.Forms.ToolStripMenuItem mnuSalesReport;
         private System.Windows.Forms.ToolStripMenuItem mnuInvProf;
         private System.Windows.Forms.ToolStripMenuItem mnuCatSales;

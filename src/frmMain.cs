@@ -31,6 +31,11 @@ namespace ZalveRix
             OpenScreen(new Reports.frmSalesReport());
         }
 
+        private void mnuStockAmount_Click(object sender, EventArgs e)
+        {
+            OpenScreen(new Reports.frmStockAmount());
+        }
+
         /// <summary>Opens a screen inside the main window.</summary>
         private void OpenScreen(Form screen)
         {

@@ -11,6 +11,9 @@ namespace DBL
         /// <summary>Shows the car/driver option of the category sales report.</summary>
         public static bool CrsDrvOpt { get; set; } = Bool("CrsDrvOpt");
 
+        /// <summary>The decimals report totals are rounded to.</summary>
+        public static int TotalRounding { get; set; } = Int("TotalRounding", 2);
+
         internal static string Get(string key, string fallback) => ConfigurationManager.AppSettings[key] ?? fallback;
 
         internal static int Int(string key, int fallback) => int.TryParse(Get(key, ""), out int v) ? v : fallback;

@@ -291,15 +291,15 @@ namespace ZalveRix.Reports
             catch { }
             if (!ckSupplier.Checked)
             {
-                if (rdAllGroups.Checked) dgView.DataSource = rpt.getStockAmount(Price_Type(), 0,vNo);
-                else dgView.DataSource = rpt.getStockAmount(Price_Type(), Grpid, vNo);
+                if (rdAllGroups.Checked) dgView.DataSource = rpt.getStockAmount(Price_Type(), 0,vNo, 0);
+                else dgView.DataSource = rpt.getStockAmount(Price_Type(), Grpid, vNo, 0);
             }
             else
             {
-                // With the supplier box ticked, the third argument is Sup_ID rather than the
-                // warehouse number.
-                if (rdAllGroups.Checked) dgView.DataSource = rpt.getStockAmount(Price_Type(), 0, Sup_ID);
-                else dgView.DataSource = rpt.getStockAmount(Price_Type(), Grpid, Sup_ID);
+                // With the supplier box ticked, the supplier filter goes beside the warehouse
+                // number.
+                if (rdAllGroups.Checked) dgView.DataSource = rpt.getStockAmount(Price_Type(), 0, vNo, Sup_ID);
+                else dgView.DataSource = rpt.getStockAmount(Price_Type(), Grpid, vNo, Sup_ID);
             }
 
             this.Enabled = true;

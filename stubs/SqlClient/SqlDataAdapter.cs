@@ -16,8 +16,9 @@ namespace System.Data.SqlClient
         public SqlCommand SelectCommand { get; set; }
 
         /// <summary>
-        /// SQLite types each value, not each column, so a column's type is taken from its values:
-        /// one type as it is, whole and real numbers together as the wider number.
+        /// SQLite types each value, not each column, so a column takes SQL Server's type from the
+        /// type it is declared with (int, decimal, bit, text); a computed column takes the type of
+        /// its values, whole and real numbers together as the wider number.
         /// </summary>
         public int Fill(DataTable table)
         {
@@ -37,12 +38,17 @@ namespace System.Data.SqlClient
                         string name = reader.GetName(i);
                         if (table.Columns.Contains(name))
                             continue;
-                        List<Type> types = rows.Select(r => r[i]).Where(v => v != null && v != DBNull.Value).Select(v => v.GetType()).Distinct().ToList();
-                        Type type = types.Count == 1 ? types[0]
-                            : types.Count == 0 ? FieldType(reader, i)
-                            : types.All(t => t == typeof(long) || t == typeof(int) || t == typeof(double) || t == typeof(decimal))
-                                ? (types.Contains(typeof(decimal)) ? typeof(decimal) : typeof(double))
-                                : typeof(object);
+                        List<object> values = rows.Select(r => r[i]).Where(v => v != null && v != DBNull.Value).ToList();
+                        Type type = Declared(reader, i);
+                        if (type == null || !values.All(v => Converts(v, type)))
+                        {
+                            List<Type> types = values.Select(v => v.GetType()).Distinct().ToList();
+                            type = types.Count == 1 ? types[0]
+                                : types.Count == 0 ? FieldType(reader, i)
+                                : types.All(t => t == typeof(long) || t == typeof(int) || t == typeof(double) || t == typeof(decimal))
+                                    ? (types.Contains(typeof(decimal)) ? typeof(decimal) : typeof(double))
+                                    : typeof(object);
+                        }
                         table.Columns.Add(name, type);
                     }
                     foreach (object[] values in rows)
@@ -60,6 +66,35 @@ namespace System.Data.SqlClient
                     return rows.Count;
                 }
             });
+        }
+
+        private static Type Declared(IDataReader reader, int i)
+        {
+            string declared;
+            try { declared = (reader.GetDataTypeName(i) ?? "").ToUpperInvariant(); }
+            catch (Exception) { return null; }
+            if (declared.Contains("INT"))
+                return typeof(int);
+            if (declared.Contains("DECIMAL") || declared.Contains("NUMERIC") || declared.Contains("MONEY"))
+                return typeof(decimal);
+            if (declared.Contains("BIT"))
+                return typeof(bool);
+            if (declared.Contains("CHAR") || declared.Contains("TEXT"))
+                return typeof(string);
+            return null;
+        }
+
+        private static bool Converts(object value, Type type)
+        {
+            try
+            {
+                Convert.ChangeType(value, type, Globalization.CultureInfo.InvariantCulture);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         private static Type FieldType(IDataReader reader, int i)

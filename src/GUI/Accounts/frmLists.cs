@@ -1,0 +1,49 @@
+using System.Data;
+using System.Linq;
+using ZalveRix.DB;
+
+namespace ZalveRix.Accounts
+{
+    /// <summary>The accounts of one type (1 = suppliers) whose name holds the keyword; choosing one sets Acc_ID.</summary>
+    public partial class frmLists : ZalveRix.GUI.frmSearchParent
+    {
+        private readonly int accountType;
+
+        public frmLists(int accountType)
+        {
+            InitializeComponent();
+            this.accountType = accountType;
+        }
+
+        public int Acc_ID { get; set; }
+
+        protected override void FSearch()
+        {
+            DataTable accounts = new cAccounts().lstAccountByDesc(accountType);
+            foreach (DataRow r in accounts.Rows.Cast<DataRow>().Where(r => !r["Account_Name"].ToString().Contains(txtKeyword.Text.Trim())).ToList())
+                accounts.Rows.Remove(r);
+            dgResults.DataSource = accounts;
+        }
+
+        protected override void FFormat()
+        {
+            dgResults.Columns["Account_ID"].HeaderText = "الرقم";
+            dgResults.Columns["Account_Name"].HeaderText = "اسم الحساب";
+            dgResults.Columns["Account_Name"].Width = 250;
+        }
+
+        protected override void SelectObject()
+        {
+            if (dgResults.CurrentRow == null)
+                return;
+            Acc_ID = int.Parse(dgResults.CurrentRow.Cells["Account_ID"].Value.ToString());
+            Close();
+        }
+
+        private void frmLists_Load(object sender, System.EventArgs e)
+        {
+            FSearch();
+            FFormat();
+        }
+    }
+}

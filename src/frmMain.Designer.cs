@@ -23,6 +23,7 @@ namespace ZalveRix
             this.mnuInvProf = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSalesReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuStockAmount = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSupItems = new System.Windows.Forms.ToolStripMenuItem();
             this.menuMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -49,6 +50,7 @@ namespace ZalveRix
             this.mnuReports.DropDownItems.Add(this.mnuInvProf);
             this.mnuReports.DropDownItems.Add(this.mnuSalesReport);
             this.mnuReports.DropDownItems.Add(this.mnuStockAmount);
+            this.mnuReports.DropDownItems.Add(this.mnuSupItems);
             this.mnuReports.Name = "mnuReports";
             this.mnuReports.Size = new System.Drawing.Size(60, 20);
             this.mnuReports.Text = "التقارير";
@@ -88,6 +90,13 @@ namespace ZalveRix
             this.mnuStockAmount.Text = "قيمة المخزون";
             this.mnuStockAmount.Click += new System.EventHandler(this.mnuStockAmount_Click);
             // 
+            // mnuSupItems
+            // 
+            this.mnuSupItems.Name = "mnuSupItems";
+            this.mnuSupItems.Size = new System.Drawing.Size(220, 22);
+            this.mnuSupItems.Text = "مبيعات أصناف مورد";
+            this.mnuSupItems.Click += new System.EventHandler(this.mnuSupItems_Click);
+            // 
             // frmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -110,6 +119,7 @@ namespace ZalveRix
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuReports;
         private System.Windows.Forms.ToolStripMenuItem mnuStock;
+        private System.Windows.Forms.ToolStripMenuItem mnuSupItems;
         private System.Windows.Forms.ToolStripMenuItem mnuStockAmount;
         private System.Windows.Forms.ToolStripMenuItem mnuSalesReport;
         private System.Windows.Forms.ToolStripMenuItem mnuInvProf;

@@ -36,6 +36,11 @@ namespace ZalveRix
             OpenScreen(new Reports.frmStockAmount());
         }
 
+        private void mnuSupItems_Click(object sender, EventArgs e)
+        {
+            OpenScreen(new Reports.frmSupItems());
+        }
+
         /// <summary>Opens a screen inside the main window.</summary>
         private void OpenScreen(Form screen)
         {

@@ -24,6 +24,7 @@ namespace ZalveRix
             this.mnuSalesReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuStockAmount = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSupItems = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFindSupplier = new System.Windows.Forms.ToolStripMenuItem();
             this.menuMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -39,6 +40,7 @@ namespace ZalveRix
             // 
             // mnuStock
             // 
+            this.mnuStock.DropDownItems.Add(this.mnuFindSupplier);
             this.mnuStock.Name = "mnuStock";
             this.mnuStock.Size = new System.Drawing.Size(60, 20);
             this.mnuStock.Text = "المخزون";
@@ -97,6 +99,13 @@ namespace ZalveRix
             this.mnuSupItems.Text = "مبيعات أصناف مورد";
             this.mnuSupItems.Click += new System.EventHandler(this.mnuSupItems_Click);
             // 
+            // mnuFindSupplier
+            // 
+            this.mnuFindSupplier.Name = "mnuFindSupplier";
+            this.mnuFindSupplier.Size = new System.Drawing.Size(220, 22);
+            this.mnuFindSupplier.Text = "البحث عن مورد";
+            this.mnuFindSupplier.Click += new System.EventHandler(this.mnuFindSupplier_Click);
+            // 
             // frmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -119,6 +128,7 @@ namespace ZalveRix
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuReports;
         private System.Windows.Forms.ToolStripMenuItem mnuStock;
+        private System.Windows.Forms.ToolStripMenuItem mnuFindSupplier;
         private System.Windows.Forms.ToolStripMenuItem mnuSupItems;
         private System.Windows.Forms.ToolStripMenuItem mnuStockAmount;
         private System.Windows.Forms.ToolStripMenuItem mnuSalesReport;

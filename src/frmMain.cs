@@ -41,6 +41,11 @@ namespace ZalveRix
             OpenScreen(new Reports.frmSupItems());
         }
 
+        private void mnuFindSupplier_Click(object sender, EventArgs e)
+        {
+            OpenScreen(new GUI.Supplier.frmFind());
+        }
+
         /// <summary>Opens a screen inside the main window.</summary>
         private void OpenScreen(Form screen)
         {

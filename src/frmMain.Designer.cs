@@ -25,6 +25,8 @@ namespace ZalveRix
             this.mnuStockAmount = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSupItems = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuFindSupplier = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSalesReturnLoad = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPurchaseReturnLoad = new System.Windows.Forms.ToolStripMenuItem();
             this.menuMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -41,6 +43,8 @@ namespace ZalveRix
             // mnuStock
             // 
             this.mnuStock.DropDownItems.Add(this.mnuFindSupplier);
+            this.mnuStock.DropDownItems.Add(this.mnuSalesReturnLoad);
+            this.mnuStock.DropDownItems.Add(this.mnuPurchaseReturnLoad);
             this.mnuStock.Name = "mnuStock";
             this.mnuStock.Size = new System.Drawing.Size(60, 20);
             this.mnuStock.Text = "المخزون";
@@ -106,6 +110,20 @@ namespace ZalveRix
             this.mnuFindSupplier.Text = "البحث عن مورد";
             this.mnuFindSupplier.Click += new System.EventHandler(this.mnuFindSupplier_Click);
             // 
+            // mnuSalesReturnLoad
+            // 
+            this.mnuSalesReturnLoad.Name = "mnuSalesReturnLoad";
+            this.mnuSalesReturnLoad.Size = new System.Drawing.Size(220, 22);
+            this.mnuSalesReturnLoad.Text = "تحميل فاتورة مبيعات لمرتجع";
+            this.mnuSalesReturnLoad.Click += new System.EventHandler(this.mnuSalesReturnLoad_Click);
+            // 
+            // mnuPurchaseReturnLoad
+            // 
+            this.mnuPurchaseReturnLoad.Name = "mnuPurchaseReturnLoad";
+            this.mnuPurchaseReturnLoad.Size = new System.Drawing.Size(220, 22);
+            this.mnuPurchaseReturnLoad.Text = "تحميل فاتورة مشتريات لمرتجع";
+            this.mnuPurchaseReturnLoad.Click += new System.EventHandler(this.mnuPurchaseReturnLoad_Click);
+            // 
             // frmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -128,6 +146,8 @@ namespace ZalveRix
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuReports;
         private System.Windows.Forms.ToolStripMenuItem mnuStock;
+        private System.Windows.Forms.ToolStripMenuItem mnuPurchaseReturnLoad;
+        private System.Windows.Forms.ToolStripMenuItem mnuSalesReturnLoad;
         private System.Windows.Forms.ToolStripMenuItem mnuFindSupplier;
         private System.Windows.Forms.ToolStripMenuItem mnuSupItems;
         private System.Windows.Forms.ToolStripMenuItem mnuStockAmount;

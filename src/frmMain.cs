@@ -46,6 +46,16 @@ namespace ZalveRix
             OpenScreen(new GUI.Supplier.frmFind());
         }
 
+        private void mnuSalesReturnLoad_Click(object sender, EventArgs e)
+        {
+            OpenScreen(new GUI.Transactions.LoadInvoice(4));
+        }
+
+        private void mnuPurchaseReturnLoad_Click(object sender, EventArgs e)
+        {
+            OpenScreen(new GUI.Transactions.LoadInvoice(2));
+        }
+
         /// <summary>Opens a screen inside the main window.</summary>
         private void OpenScreen(Form screen)
         {

@@ -14,6 +14,9 @@ namespace DBL
         /// <summary>The decimals report totals are rounded to.</summary>
         public static int TotalRounding { get; set; } = Int("TotalRounding", 2);
 
+        /// <summary>'=' gives discounts as amounts, anything else as percentages.</summary>
+        public static char DISCTYPE { get; set; } = (Get("DISCTYPE", "=") + "=")[0];
+
         internal static string Get(string key, string fallback) => ConfigurationManager.AppSettings[key] ?? fallback;
 
         internal static int Int(string key, int fallback) => int.TryParse(Get(key, ""), out int v) ? v : fallback;

@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using DBL;
+
+namespace DAL
+{
+    public class TransactionsDT : cDB
+    {
+        private const string Lines = "select d.*, i.ItemCode, i.ItemDescription, i.ItemDescription_En, u.UnitName, u.En_UnitName, w.wh_desc " +
+            "from TransactionsDetailsTable d join TransactionsTable h on h.Transaction_ID = d.Transaction_ID " +
+            "left join ItemsTable i on i.ID = d.Item_ID left join UnitsTable u on u.ID = i.UnitID left join WherehousesTable w on w.wh_no = d.WH_NO ";
+
+        /// <summary>The lines of the operation's document of that number and year, by INVLN.</summary>
+        public List<Entity.TransactionDT> getTransactionDetails(int operation, int no, int year)
+        {
+            return List(GetTable(Lines + "where h.Operation_ID = @Operation and h.Transaction_No = @No and h.issyear = @Year order by d.INVLN",
+                new { Operation = operation, No = no, Year = year }));
+        }
+
+        private static List<Entity.TransactionDT> List(DataTable t)
+        {
+            return t.Rows.Cast<DataRow>().Select(r => new Entity.TransactionDT
+            {
+                ID = TransactionsHD.Int(r["ID"]),
+                Transaction_ID = TransactionsHD.Int(r["Transaction_ID"]),
+                Operation_ID = TransactionsHD.Int(r["Operation_ID"]),
+                INVLN = TransactionsHD.Int(r["INVLN"]),
+                Item_ID = TransactionsHD.Int(r["Item_ID"]),
+                Item_Code = r["ItemCode"].ToString(),
+                ItemDescription = r["ItemDescription"].ToString(),
+                ItemDescription_En = r["ItemDescription_En"].ToString(),
+                UnitName = r["UnitName"].ToString(),
+                En_UnitName = r["En_UnitName"].ToString(),
+                Unit_Qty = TransactionsHD.Int(r["Unit_Qty"]),
+                Item_qty = TransactionsHD.Dec(r["Item_qty"]),
+                Item_Cost = TransactionsHD.Dec(r["Item_Cost"]),
+                Item_Price = TransactionsHD.Dec(r["Item_Price"]),
+                Item_Discount = TransactionsHD.Dec(r["Item_Discount"]),
+                Item_Total = TransactionsHD.Dec(r["Item_Total"]),
+                VATAMT = TransactionsHD.Dec(r["VATAMT"]),
+                Item_Note = r["Item_Note"].ToString(),
+                Expired = TransactionsHD.Int(r["Expired"]),
+                ISSYEAR = TransactionsHD.Int(r["ISSYEAR"]),
+                ISSDAT = TransactionsHD.Int(r["ISSDAT"]),
+                INVNO = TransactionsHD.Int(r["INVNO"]),
+                WH_NO = TransactionsHD.Int(r["WH_NO"]),
+                WH_DESC = r["wh_desc"].ToString()
+            }).ToList();
+        }
+    }
+}

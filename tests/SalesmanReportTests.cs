@@ -171,11 +171,17 @@ namespace Program.Tests
     {
         public static string PrintToPdfText(PrintDocument doc)
         {
-            string[] dirs = { "/var/spool/cups-pdf/ANONYMOUS", "/root/PDF", Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/PDF" };
-            DateTime start = DateTime.Now.AddSeconds(-1);
             doc.PrinterSettings.PrinterName = "PDF";
             doc.PrintController = new StandardPrintController();
-            doc.Print();
+            return PrintToPdfText(doc, d => d.Print());
+        }
+
+        /// <summary>Runs print (which prints to the PDF printer) and gives the text of the PDF it makes.</summary>
+        public static string PrintToPdfText<T>(T job, Action<T> print)
+        {
+            string[] dirs = { "/var/spool/cups-pdf/ANONYMOUS", "/root/PDF", Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/PDF" };
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            print(job);
             for (int i = 0; i < 120; i++)
             {
                 string pdf = dirs.Where(Directory.Exists).SelectMany(d => Directory.GetFiles(d, "*.pdf"))

@@ -1226,7 +1226,7 @@ namespace ZalveRix.DB
         /// are removed, each piece is trimmed, and empty pieces are dropped. For example, "a, 'b,c'
         /// ,'it''s'" gives ["a", "b,c", "it's"].
         /// </summary>
-        private static List<string> SplitCodeList(string list)
+        internal static List<string> SplitCodeList(string list)
         {
             List<string> items = new List<string>();
             System.Text.StringBuilder current = new System.Text.StringBuilder();

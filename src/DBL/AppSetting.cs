@@ -17,6 +17,21 @@ namespace DBL
         /// <summary>'=' gives discounts as amounts, anything else as percentages.</summary>
         public static char DISCTYPE { get; set; } = (Get("DISCTYPE", "=") + "=")[0];
 
+        /// <summary>The calendar the date boxes show.</summary>
+        public static ZalveRix.CustomControl.EnumCalenderType CALENDER { get; set; } = Get("CALENDER", "AD") == "Hijri" ? ZalveRix.CustomControl.EnumCalenderType.Hijri : ZalveRix.CustomControl.EnumCalenderType.AD;
+
+        /// <summary>Items are kept by expiry date.</summary>
+        public static bool Expired { get; set; } = Bool("Expired");
+
+        /// <summary>The format a document's time is stored in.</summary>
+        public static string TimFT { get; set; } = Get("TimFT", "HH:mm");
+
+        /// <summary>This branch's number.</summary>
+        public static int BR_ID { get; set; } = Int("BR_ID", 1);
+
+        /// <summary>The format an expiry date (an int yyyymmdd) is shown in.</summary>
+        public static string ExpFrmt { get; set; } = Get("ExpFrmt", "####/##/##");
+
         internal static string Get(string key, string fallback) => ConfigurationManager.AppSettings[key] ?? fallback;
 
         internal static int Int(string key, int fallback) => int.TryParse(Get(key, ""), out int v) ? v : fallback;

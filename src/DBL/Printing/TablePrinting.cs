@@ -117,7 +117,7 @@ namespace DBL.Printing
         /// Draws the text in the box, from its right edge (Near, as Arabic reads) or centred. The
         /// text is drawn at a point: text laid out in a rectangle does not reach Mono's printers.
         /// </summary>
-        private static void DrawText(Graphics g, string text, Font font, Brush brush, RectangleF box, StringAlignment align)
+        internal static void DrawText(Graphics g, string text, Font font, Brush brush, RectangleF box, StringAlignment align)
         {
             float k = TextScale(g);
             SizeF size = g.MeasureString(text, font);

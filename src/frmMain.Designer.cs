@@ -27,6 +27,9 @@ namespace ZalveRix
             this.mnuFindSupplier = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSalesReturnLoad = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuPurchaseReturnLoad = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuStockReceipt = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuStockIssue = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCountSheet = new System.Windows.Forms.ToolStripMenuItem();
             this.menuMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -45,6 +48,9 @@ namespace ZalveRix
             this.mnuStock.DropDownItems.Add(this.mnuFindSupplier);
             this.mnuStock.DropDownItems.Add(this.mnuSalesReturnLoad);
             this.mnuStock.DropDownItems.Add(this.mnuPurchaseReturnLoad);
+            this.mnuStock.DropDownItems.Add(this.mnuStockReceipt);
+            this.mnuStock.DropDownItems.Add(this.mnuStockIssue);
+            this.mnuStock.DropDownItems.Add(this.mnuCountSheet);
             this.mnuStock.Name = "mnuStock";
             this.mnuStock.Size = new System.Drawing.Size(60, 20);
             this.mnuStock.Text = "المخزون";
@@ -124,6 +130,27 @@ namespace ZalveRix
             this.mnuPurchaseReturnLoad.Text = "تحميل فاتورة مشتريات لمرتجع";
             this.mnuPurchaseReturnLoad.Click += new System.EventHandler(this.mnuPurchaseReturnLoad_Click);
             // 
+            // mnuStockReceipt
+            // 
+            this.mnuStockReceipt.Name = "mnuStockReceipt";
+            this.mnuStockReceipt.Size = new System.Drawing.Size(220, 22);
+            this.mnuStockReceipt.Text = "سند إدخال مخزون";
+            this.mnuStockReceipt.Click += new System.EventHandler(this.mnuStockReceipt_Click);
+            // 
+            // mnuStockIssue
+            // 
+            this.mnuStockIssue.Name = "mnuStockIssue";
+            this.mnuStockIssue.Size = new System.Drawing.Size(220, 22);
+            this.mnuStockIssue.Text = "سند صرف مخزون";
+            this.mnuStockIssue.Click += new System.EventHandler(this.mnuStockIssue_Click);
+            // 
+            // mnuCountSheet
+            // 
+            this.mnuCountSheet.Name = "mnuCountSheet";
+            this.mnuCountSheet.Size = new System.Drawing.Size(220, 22);
+            this.mnuCountSheet.Text = "محاضر الجرد اليدوية";
+            this.mnuCountSheet.Click += new System.EventHandler(this.mnuCountSheet_Click);
+            // 
             // frmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -146,6 +173,9 @@ namespace ZalveRix
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuReports;
         private System.Windows.Forms.ToolStripMenuItem mnuStock;
+        private System.Windows.Forms.ToolStripMenuItem mnuCountSheet;
+        private System.Windows.Forms.ToolStripMenuItem mnuStockIssue;
+        private System.Windows.Forms.ToolStripMenuItem mnuStockReceipt;
         private System.Windows.Forms.ToolStripMenuItem mnuPurchaseReturnLoad;
         private System.Windows.Forms.ToolStripMenuItem mnuSalesReturnLoad;
         private System.Windows.Forms.ToolStripMenuItem mnuFindSupplier;

@@ -56,6 +56,21 @@ namespace ZalveRix
             OpenScreen(new GUI.Transactions.LoadInvoice(2));
         }
 
+        private void mnuStockReceipt_Click(object sender, EventArgs e)
+        {
+            OpenScreen(new GUI.Transactions.frmStockTransaction(18));
+        }
+
+        private void mnuStockIssue_Click(object sender, EventArgs e)
+        {
+            OpenScreen(new GUI.Transactions.frmStockTransaction(19));
+        }
+
+        private void mnuCountSheet_Click(object sender, EventArgs e)
+        {
+            OpenScreen(new GUI.Transactions.frmStockTransaction(98));
+        }
+
         /// <summary>Opens a screen inside the main window.</summary>
         private void OpenScreen(Form screen)
         {

@@ -18,6 +18,28 @@ namespace DAL
                 new { Operation = operation, No = no, Year = year }));
         }
 
+        /// <summary>The lines of the document with this ID, by INVLN.</summary>
+        public List<Entity.TransactionDT> getTransactionDetails(int transactionID)
+        {
+            return List(GetTable(Lines + "where d.Transaction_ID = @ID order by d.INVLN", new { ID = transactionID }));
+        }
+
+        /// <summary>Inserts the line, or updates the one with its ID.</summary>
+        public void Save(Entity.TransactionDT dt)
+        {
+            const string Columns = "Transaction_ID, Operation_ID, INVLN, Item_ID, Unit_Qty, Item_qty, Item_Cost, Item_Price, Item_Discount, Item_Total, VATAMT, Item_Note, Expired, ISSYEAR, ISSDAT, INVNO, WH_NO";
+            if (dt.ID > 0)
+                Execute("update TransactionsDetailsTable set " + string.Join(", ", Columns.Split(',').Select(c => c.Trim() + " = @" + c.Trim())) + " where ID = @ID", dt);
+            else
+                Execute("insert into TransactionsDetailsTable (" + Columns + ") values (" + string.Join(", ", Columns.Split(',').Select(c => "@" + c.Trim())) + ")", dt);
+        }
+
+        /// <summary>Deletes the line with its ID.</summary>
+        public void Delete(Entity.TransactionDT dt)
+        {
+            Execute("delete from TransactionsDetailsTable where ID = @ID", new { dt.ID });
+        }
+
         private static List<Entity.TransactionDT> List(DataTable t)
         {
             return t.Rows.Cast<DataRow>().Select(r => new Entity.TransactionDT

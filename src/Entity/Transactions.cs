@@ -53,6 +53,13 @@ namespace Entity
         public string WH_DESC { get; set; }
     }
 
+    /// <summary>The lowest and highest numbers of a kind of document.</summary>
+    public class MaxMin
+    {
+        public int Max { get; set; }
+        public int Min { get; set; }
+    }
+
     /// <summary>A customer (CustomersTable).</summary>
     public class Customer
     {
@@ -68,5 +75,16 @@ namespace Entity.Accounting
     {
         public int Account_ID { get; set; }
         public string Account_Name { get; set; }
+    }
+}
+
+namespace Entity.STBEG
+{
+    /// <summary>A stock-taking record: the count of a warehouse opened on a date.</summary>
+    public class STBEG
+    {
+        public int INVNO { get; set; }
+        public int ISSDAT { get; set; }
+        public int WH_NO { get; set; }
     }
 }

@@ -27,11 +27,8 @@ namespace DAL
         /// <summary>Inserts the line, or updates the one with its ID.</summary>
         public void Save(Entity.TransactionDT dt)
         {
-            const string Columns = "Transaction_ID, Operation_ID, INVLN, Item_ID, Unit_Qty, Item_qty, Item_Cost, Item_Price, Item_Discount, Item_Total, VATAMT, Item_Note, Expired, ISSYEAR, ISSDAT, INVNO, WH_NO";
-            if (dt.ID > 0)
-                Execute("update TransactionsDetailsTable set " + string.Join(", ", Columns.Split(',').Select(c => c.Trim() + " = @" + c.Trim())) + " where ID = @ID", dt);
-            else
-                Execute("insert into TransactionsDetailsTable (" + Columns + ") values (" + string.Join(", ", Columns.Split(',').Select(c => "@" + c.Trim())) + ")", dt);
+            SaveRow("TransactionsDetailsTable", "ID", "Transaction_ID, Operation_ID, INVLN, Item_ID, Unit_Qty, Item_qty, Item_Cost, Item_Price, Item_Discount, " +
+                "Item_Total, VATAMT, Item_Note, Expired, ISSYEAR, ISSDAT, INVNO, WH_NO", dt, dt.ID);
         }
 
         /// <summary>Deletes the line with its ID.</summary>

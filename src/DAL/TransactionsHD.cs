@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Linq;
 using DBL;
 
 namespace DAL
@@ -39,14 +38,8 @@ namespace DAL
                 hd.Operation_ID, hd.issyear, hd.Br_ID, hd.IsPosted, hd.Company_No, hd.User_ID, hd.MCNO, hd.Cr_Account_ID, hd.Dt_Account_ID, hd.Customer_ID,
                 InvType = hd.InvType == '\0' ? "" : hd.InvType.ToString()
             };
-            const string Columns = "Transaction_No, Transaction_Dates, Tim, Transaction_Amount, Transaction_Title, Tr_Note, Book_ID, Operation_ID, issyear, Br_ID, IsPosted, Company_No, User_ID, MCNO, Cr_Account_ID, Dt_Account_ID, Customer_ID, InvType";
-            if (hd.Transaction_ID > 0)
-            {
-                Execute("update TransactionsTable set " + string.Join(", ", Columns.Split(',').Select(c => c.Trim() + " = @" + c.Trim())) + " where Transaction_ID = @Transaction_ID", values);
-                return hd.Transaction_ID;
-            }
-            object id = Execute("insert into TransactionsTable (" + Columns + ") values (" + string.Join(", ", Columns.Split(',').Select(c => "@" + c.Trim())) + "); select SCOPE_IDENTITY()", values);
-            return id == null ? 0 : Convert.ToInt32(id);
+            return SaveRow("TransactionsTable", "Transaction_ID", "Transaction_No, Transaction_Dates, Tim, Transaction_Amount, Transaction_Title, Tr_Note, Book_ID, " +
+                "Operation_ID, issyear, Br_ID, IsPosted, Company_No, User_ID, MCNO, Cr_Account_ID, Dt_Account_ID, Customer_ID, InvType", values, hd.Transaction_ID);
         }
 
         private static Entity.TransactionsHD Header(DataRow r)

@@ -1,6 +1,7 @@
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 
 namespace DBL
 {
@@ -72,6 +73,22 @@ namespace DBL
             {
                 this.disConnect();
             }
+        }
+
+        /// <summary>
+        /// Inserts a row of the table (when keyValue is 0) or updates the row with that key, from
+        /// the properties of values named in the comma list of columns; gives the row's key.
+        /// </summary>
+        protected int SaveRow(string table, string key, string columns, object values, int keyValue)
+        {
+            string[] names = columns.Split(',').Select(c => c.Trim()).ToArray();
+            if (keyValue > 0)
+            {
+                Execute("update " + table + " set " + string.Join(", ", names.Select(c => c + " = @" + c)) + " where " + key + " = @" + key, values);
+                return keyValue;
+            }
+            object id = Execute("insert into " + table + " (" + string.Join(", ", names) + ") values (" + string.Join(", ", names.Select(c => "@" + c)) + "); select SCOPE_IDENTITY()", values);
+            return id == null || id == System.DBNull.Value ? 0 : System.Convert.ToInt32(id);
         }
 
         private SqlCommand Command(string query, object parameters)

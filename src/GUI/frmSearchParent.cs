@@ -1,3 +1,5 @@
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ZalveRix.GUI
@@ -14,6 +16,15 @@ namespace ZalveRix.GUI
         }
 
         protected virtual void FSearch() { }
+
+        /// <summary>The table's rows whose column holds the keyword (all when it is empty).</summary>
+        protected DataTable Matching(DataTable table, string column)
+        {
+            foreach (DataRow r in table.Rows.Cast<DataRow>().ToList())
+                if (!r[column].ToString().Contains(txtKeyword.Text.Trim()))
+                    table.Rows.Remove(r);
+            return table;
+        }
 
         protected virtual void SelectObject() { }
 

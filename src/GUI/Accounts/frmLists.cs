@@ -1,5 +1,3 @@
-using System.Data;
-using System.Linq;
 using ZalveRix.DB;
 
 namespace ZalveRix.Accounts
@@ -19,10 +17,7 @@ namespace ZalveRix.Accounts
 
         protected override void FSearch()
         {
-            DataTable accounts = new cAccounts().lstAccountByDesc(accountType);
-            foreach (DataRow r in accounts.Rows.Cast<DataRow>().Where(r => !r["Account_Name"].ToString().Contains(txtKeyword.Text.Trim())).ToList())
-                accounts.Rows.Remove(r);
-            dgResults.DataSource = accounts;
+            dgResults.DataSource = Matching(new cAccounts().lstAccountByDesc(accountType), "Account_Name");
         }
 
         protected override void FFormat()

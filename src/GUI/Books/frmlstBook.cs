@@ -1,5 +1,3 @@
-using System.Data;
-using System.Linq;
 using CGlobals;
 
 namespace ZalveRix.GUI.Books
@@ -17,10 +15,7 @@ namespace ZalveRix.GUI.Books
 
         protected override void FSearch()
         {
-            DataTable books = new cBooks().Get_First_Books(MOVMNT);
-            foreach (DataRow r in books.Rows.Cast<DataRow>().Where(r => !r["Book_Name"].ToString().Contains(txtKeyword.Text.Trim())).ToList())
-                books.Rows.Remove(r);
-            dgResults.DataSource = books;
+            dgResults.DataSource = Matching(new cBooks().Get_First_Books(MOVMNT), "Book_Name");
         }
 
         protected override void FFormat()

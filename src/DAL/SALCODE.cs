@@ -24,9 +24,9 @@ namespace DAL
         {
             string documents = "select h.Operation_ID, o.Operation_Ar_Name as MOVMNT, h.Transaction_No as INVNO, h.Transaction_Dates as ISSDAT, " +
                 "(case when h.Operation_ID in (4, 20) then -1 else 1 end) as Sign, " +
-                "(select COALESCE(SUM(d.Item_qty * d.Item_Price) - SUM(d.Item_qty * d.Item_Discount), 0) from TransactionsDetailsTable d where d.Transaction_ID = h.Transaction_ID) as Net, " +
+                DocumentNet + " as Net, " +
                 "COALESCE(h.TAX1AMT, 0) as TAX1, " +
-                "(select COALESCE(SUM(d.VATAMT), 0) from TransactionsDetailsTable d where d.Transaction_ID = h.Transaction_ID) as VAT " +
+                DocumentVAT + " as VAT " +
                 "from TransactionsTable h join OperationsTable o on o.Operation_ID = h.Operation_ID " +
                 "where h.SALCODE = @SALCODE and h.IsPosted = 1 and h.Operation_ID in (3, 7, 4, 20) and h.Transaction_Dates between @From and @To";
             var parameters = new { SALCODE = salcode, From = from, To = to };

@@ -67,9 +67,5 @@ namespace DAL
                 InvType = r["InvType"].ToString() == "" ? '\0' : r["InvType"].ToString()[0]
             };
         }
-
-        internal static int Int(object v) => v == DBNull.Value ? 0 : Convert.ToInt32(v);
-
-        internal static decimal Dec(object v) => v == DBNull.Value ? 0 : Convert.ToDecimal(v);
     }
 }

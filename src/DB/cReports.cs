@@ -19,8 +19,7 @@ namespace ZalveRix.DB
         public DataTable getOperationSummary(int Operation_ID, int From, int To, int Book_No)
         {
             return GetTable("select h.Transaction_Dates, " +
-                "SUM((select COALESCE(SUM(d.Item_qty * d.Item_Price) - SUM(d.Item_qty * d.Item_Discount), 0) from TransactionsDetailsTable d where d.Transaction_ID = h.Transaction_ID)) as Amount, " +
-                "SUM((select COALESCE(SUM(d.VATAMT), 0) from TransactionsDetailsTable d where d.Transaction_ID = h.Transaction_ID)) as VAT, " +
+                "SUM(" + DocumentNet + ") as Amount, SUM(" + DocumentVAT + ") as VAT, " +
                 "SUM(COALESCE(h.TAX1AMT, 0)) as TAX1AMT " +
                 "from TransactionsTable h where h.Operation_ID = @Operation and h.Book_ID = @Book and h.IsPosted = 1 and h.Transaction_Dates between @From and @To " +
                 "group by h.Transaction_Dates order by h.Transaction_Dates",

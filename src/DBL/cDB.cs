@@ -13,6 +13,12 @@ namespace DBL
         /// <summary>The connection string; App.config's "ZalveRix" entry unless set.</summary>
         public static string ConnectionString { get; set; } = ConfigurationManager.ConnectionStrings["ZalveRix"]?.ConnectionString;
 
+        /// <summary>The net (gross less discount) of the document h, as every report reads it.</summary>
+        protected const string DocumentNet = "(select COALESCE(SUM(d.Item_qty * d.Item_Price) - SUM(d.Item_qty * d.Item_Discount), 0) from TransactionsDetailsTable d where d.Transaction_ID = h.Transaction_ID)";
+
+        /// <summary>The VAT of the document h: the sum of its lines'.</summary>
+        protected const string DocumentVAT = "(select COALESCE(SUM(d.VATAMT), 0) from TransactionsDetailsTable d where d.Transaction_ID = h.Transaction_ID)";
+
         protected SqlConnection con;
         protected SqlCommand cmd;
         protected SqlDataAdapter adapt;
@@ -90,6 +96,12 @@ namespace DBL
             object id = Execute("insert into " + table + " (" + string.Join(", ", names) + ") values (" + string.Join(", ", names.Select(c => "@" + c)) + "); select SCOPE_IDENTITY()", values);
             return id == null || id == System.DBNull.Value ? 0 : System.Convert.ToInt32(id);
         }
+
+        /// <summary>A whole-number value as read; 0 for NULL.</summary>
+        protected static int Int(object v) => v == System.DBNull.Value ? 0 : System.Convert.ToInt32(v);
+
+        /// <summary>A money value as read; 0 for NULL.</summary>
+        protected static decimal Dec(object v) => v == System.DBNull.Value ? 0 : System.Convert.ToDecimal(v);
 
         private SqlCommand Command(string query, object parameters)
         {

@@ -12,9 +12,9 @@ namespace DAL.STBEG
                 new { Year = year, WH = whNo, Flag = flag });
             return t.Rows.Count == 0 ? new Entity.STBEG.STBEG() : new Entity.STBEG.STBEG
             {
-                INVNO = TransactionsHD.Int(t.Rows[0]["INVNO"]),
-                ISSDAT = TransactionsHD.Int(t.Rows[0]["ISSDAT"]),
-                WH_NO = TransactionsHD.Int(t.Rows[0]["WH_NO"])
+                INVNO = Int(t.Rows[0]["INVNO"]),
+                ISSDAT = Int(t.Rows[0]["ISSDAT"]),
+                WH_NO = Int(t.Rows[0]["WH_NO"])
             };
         }
     }

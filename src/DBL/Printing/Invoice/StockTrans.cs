@@ -19,10 +19,17 @@ namespace DBL.Printing.Invoice
         private static readonly Font headerFont = new Font("Times New Roman", 10, FontStyle.Bold);
         private static readonly Font cellFont = new Font("Times New Roman", 10);
         private int nextLine;
+        private string operationName, warehouse;
 
+        /// <summary>Reads the operation's and the warehouse's names once a print.</summary>
         protected override void BeginPrint()
         {
             nextLine = 0;
+            DataRow operation = new ZalveRix.DB.cReports().getOperationTitle('A').Rows.Cast<DataRow>()
+                .FirstOrDefault(r => Convert.ToInt32(r[0]) == TrHD.Operation_ID);
+            operationName = operation?[1].ToString() ?? "";
+            int.TryParse(TrHD.Tr_Note, out int whNo);
+            warehouse = new DAL.wherehouses().getList().FirstOrDefault(w => w.wh_no == whNo)?.wh_desc ?? "";
         }
 
         protected override void PrintPage(PrintPageEventArgs e)
@@ -30,12 +37,7 @@ namespace DBL.Printing.Invoice
             Graphics g = e.Graphics;
             Rectangle m = e.MarginBounds;
             float line = font.GetHeight(g) + 8, y = m.Top;
-            DataRow operation = new ZalveRix.DB.cReports().getOperationTitle('A').Rows.Cast<DataRow>()
-                .FirstOrDefault(r => Convert.ToInt32(r[0]) == TrHD.Operation_ID);
-            int.TryParse(TrHD.Tr_Note, out int whNo);
-            string warehouse = new DAL.wherehouses().getList().FirstOrDefault(w => w.wh_no == whNo)?.wh_desc ?? "";
-
-            TablePrinting.DrawText(g, operation?[1].ToString() ?? "", titleFont, Brushes.Black, new RectangleF(m.Left, y, m.Width, titleFont.GetHeight(g) + 4), StringAlignment.Center);
+            TablePrinting.DrawText(g, operationName, titleFont, Brushes.Black, new RectangleF(m.Left, y, m.Width, titleFont.GetHeight(g) + 4), StringAlignment.Center);
             y += titleFont.GetHeight(g) + 10;
             foreach (string text in new[] {
                 "الرقم : " + TrHD.Transaction_No + "     التاريخ : " + TrHD.Transaction_Dates.ToString("####/##/##") + "     الوقت : " + TrHD.Tim,

@@ -35,12 +35,7 @@ namespace Program.Tests
 
         private static void PickGroup(rptCatSales frm, string keyword)
         {
-            Ui.WithDialogs(() => Ui.Click(frm, "btnGroupsList"), dlg =>
-            {
-                Ui.Get<TextBox>(dlg, "txtKeyword").Text = keyword;
-                Ui.Call(dlg, "FSearch");
-                Ui.Call(dlg, "SelectObject");
-            });
+            Ui.Pick(frm, "btnGroupsList", keyword);
         }
 
         [Fact]

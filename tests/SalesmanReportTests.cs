@@ -41,13 +41,7 @@ namespace Program.Tests
 
         private static void PickSalesman(frmReport frm, string keyword)
         {
-            Ui.WithDialogs(() => Ui.Click(frm, "btnListSALESMAN"), dlg =>
-            {
-                Ui.Get<TextBox>(dlg, "txtKeyword").Text = keyword;
-                Ui.Call(dlg, "FSearch");
-                Ui.Call(dlg, "FFormat");
-                Ui.Call(dlg, "SelectObject");
-            });
+            Ui.Pick(frm, "btnListSALESMAN", keyword);
         }
 
         private static string Text(frmReport frm, string box) => Ui.Get<TextBox>(frm, box).Text;

@@ -66,12 +66,7 @@ namespace Program.Tests
 
             Ui.Get<CheckBox>(frm, "ckWherehouse").Checked = false;
             Ui.Get<CheckBox>(frm, "ckSupplier").Checked = true;
-            Ui.WithDialogs(() => Ui.Click(frm, "btnSupList"), dlg =>
-            {
-                Ui.Get<TextBox>(dlg, "txtKeyword").Text = "مورد أ";
-                Ui.Call(dlg, "FSearch");
-                Ui.Call(dlg, "SelectObject");
-            });
+            Ui.Pick(frm, "btnSupList", "مورد أ");
             Assert.Equal(new[] { "X" }, Run(frm, "rdSalesPrice").Select(r => r.Item1));
 
             Ui.Get<ComboBox>(frm, "cmbSupplier").SelectedValue = 11;

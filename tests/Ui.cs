@@ -63,6 +63,21 @@ namespace Program.Tests
             return seen;
         }
 
+        /// <summary>
+        /// Clicks the button that opens a pick-list, types the keyword and presses Enter there,
+        /// then chooses the first row.
+        /// </summary>
+        public static void Pick(object form, string button, string keyword)
+        {
+            WithDialogs(() => Click(form, button), dlg =>
+            {
+                TextBox box = Get<TextBox>(dlg, "txtKeyword");
+                box.Text = keyword;
+                Call(dlg, "txtKeyword_KeyDown", box, new KeyEventArgs(Keys.Enter));
+                Call(dlg, "SelectObject");
+            });
+        }
+
         /// <summary>Shows the form so that its grids bind, as on screen.</summary>
         public static T Open<T>(T form) where T : Form
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -79,8 +80,9 @@ namespace ZalveRix
         {
             if (!HasReport())
                 return;
-            using (PrintPreviewDialog preview = new PrintPreviewDialog { Document = PrintJob().Document, Width = 900, Height = 700 })
-                preview.ShowDialog(this);
+            PrintDocument doc = PrintJob().Document;
+            doc.PrintController = new StandardPrintController();
+            doc.Print();
         }
 
         private void btnExport_Click(object sender, EventArgs e)

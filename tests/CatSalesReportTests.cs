@@ -74,6 +74,18 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void GroupList_FollowsTheLanguage()
+        {
+            TestDb.Exec("update ItemsGroupsTable set ItemGroupName_En = 'Detergents' where ID = 1");
+            DBL.cUserCookie.Lang = 'E';
+            rptCatSales frm = Open(false);
+            PickGroup(frm, "Deterg");
+            DBL.cUserCookie.Lang = 'A';
+            Assert.Equal("Detergents", Ui.Get<TextBox>(frm, "txtGroup").Text);
+            frm.Close();
+        }
+
+        [Fact]
         public void NoGroupChosen_ShowChangesNothing()
         {
             rptCatSales frm = Open(false);

@@ -67,6 +67,13 @@ namespace Program.Tests
             DataGridView dg = Ui.Get<DataGridView>(frm, "dg");
             Assert.Equal(1, Assert.Single(dg.Rows.Cast<DataGridViewRow>()).Cells["INVNO"].Value);
             Assert.Equal(N(30, 3, 18, 9), Totals(frm));
+
+            // Salesman 2 has no credit sales: the grid and totals empty, and nothing is left to print.
+            Ui.Get<ComboBox>(frm, "cmbInvType").SelectedIndex = 1;
+            Ui.Click(frm, "btnSearch");
+            Assert.Empty(dg.Rows.Cast<DataGridViewRow>());
+            Assert.Equal(N(0, 0, 0, 0), Totals(frm));
+            Assert.Equal(new[] { frm.Text, frm.Text }, Ui.WithDialogs(() => { Ui.Click(frm, "btnPrint"); Ui.Click(frm, "btnExport"); }).Select(d => d.Text));
             frm.Close();
         }
 

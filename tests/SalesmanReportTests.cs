@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -67,6 +66,13 @@ namespace Program.Tests
             Assert.Equal(new[] { "مبيعات نقدية", "مرتجع مبيعات نقدية", "مبيعات آجلة" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["MOVMNT"].Value.ToString()));
             Assert.Equal(new[] { 90m, -40m, 200m }, grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells["Total"].Value));
             Assert.Equal(297.5m.ToString("n"), Text(frm, "txtNet"));
+
+            // A period with no documents empties the grid and the totals.
+            Ui.Get<DateControl>(frm, "dtFrom").Date = new DateTime(2026, 11, 1);
+            Ui.Get<DateControl>(frm, "dtTo").Date = new DateTime(2026, 11, 30);
+            Ui.Click(frm, "btnShow");
+            Assert.Empty(grid.Rows.Cast<DataGridViewRow>());
+            Assert.Equal(new[] { 0m.ToString("n"), 0m.ToString("n"), 0m.ToString("n"), 0m.ToString("n") }, new[] { "txtTotal", "txtTAX1", "txtVAT", "txtNet" }.Select(b => Text(frm, b)));
             frm.Close();
         }
 
@@ -86,30 +92,21 @@ namespace Program.Tests
             frmReport frm = OpenReport(20260101, 20260131);
             List<Form> dialogs = Ui.WithDialogs(() => { Ui.Click(frm, "btnPrint"); Ui.Click(frm, "btnExport"); });
             Assert.Equal(2, dialogs.Count);
-            Assert.DoesNotContain(dialogs, d => d is PrintPreviewDialog);
             frm.Close();
         }
 
         [Fact]
-        public void Print_PreviewPagesHoldTitlePeriodRowsAndSummary()
+        public void Print_SendsTitlePeriodRowsAndSummaryToThePrinter()
         {
             for (int n = 10; n < 70; n++)
                 Doc(7, n, 20260120, 1, 0, 0, (1, 1, 10, 0, 5));
             frmReport frm = OpenReport(20260101, 20260131);
             PickSalesman(frm, "أحمد");
             Ui.Click(frm, "btnShow");
-            List<Form> dialogs = Ui.WithDialogs(() => Ui.Click(frm, "btnPrint"));
-            Assert.IsType<PrintPreviewDialog>(Assert.Single(dialogs));
-
-            PrintDocument doc = ((ZalveRix.rptParent)frm).PrintJob().Document;
-            PreviewPrintController preview = new PreviewPrintController();
-            doc.PrintController = preview;
-            doc.Print();
-            Assert.True(preview.GetPreviewPageInfo().Length >= 2);
 
             // The PDF's text layer keeps the title's first words, the period and the cells (the
             // Arabic glyphs of bold text come back mangled, so only these are read).
-            string text = Printer.PrintToPdfText(frm.PrintJob().Document);
+            string text = Printer.PrintToPdfText(frm, f => Ui.WithDialogs(() => Ui.Click(f, "btnPrint")));
             Assert.Equal(2, text.Count(c => c == '\f'));
             Assert.Contains("تقرير المندوب", text);
             Assert.Contains("2026/01/01", text);
@@ -163,32 +160,34 @@ namespace Program.Tests
     /// <summary>Prints through the PDF printer (cups-pdf) and gives the text of the PDF it makes.</summary>
     public static class Printer
     {
-        public static string PrintToPdfText(PrintDocument doc)
-        {
-            doc.PrinterSettings.PrinterName = "PDF";
-            doc.PrintController = new StandardPrintController();
-            return PrintToPdfText(doc, d => d.Print());
-        }
-
-        /// <summary>Runs print (which prints to the PDF printer) and gives the text of the PDF it makes.</summary>
+        /// <summary>
+        /// Runs print (which prints to the PDF printer) and gives the text of the PDF it makes: a file
+        /// that was not there before, once its size has stopped changing.
+        /// </summary>
         public static string PrintToPdfText<T>(T job, Action<T> print)
         {
             string[] dirs = { "/var/spool/cups-pdf/ANONYMOUS", "/root/PDF", Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/PDF" };
-            DateTime start = DateTime.Now.AddSeconds(-1);
+            Func<string[]> pdfs = () => dirs.Where(Directory.Exists).SelectMany(d => Directory.GetFiles(d, "*.pdf")).ToArray();
+            HashSet<string> before = new HashSet<string>(pdfs());
             print(job);
-            for (int i = 0; i < 120; i++)
+            long size = -1;
+            for (int i = 0; i < 240; i++)
             {
-                string pdf = dirs.Where(Directory.Exists).SelectMany(d => Directory.GetFiles(d, "*.pdf"))
-                    .Where(f => File.GetLastWriteTime(f) >= start).OrderByDescending(File.GetLastWriteTime).FirstOrDefault();
-                if (pdf != null)
-                {
-                    System.Threading.Thread.Sleep(500);
-                    Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
-                    string text = p.StandardOutput.ReadToEnd();
-                    p.WaitForExit();
-                    return text;
-                }
                 System.Threading.Thread.Sleep(250);
+                string pdf = pdfs().FirstOrDefault(f => !before.Contains(f));
+                if (pdf == null)
+                    continue;
+                long now = new FileInfo(pdf).Length;
+                if (now == 0 || now != size)
+                {
+                    size = now;
+                    continue;
+                }
+                Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+                string text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                if (p.ExitCode == 0)
+                    return text;
             }
             throw new TimeoutException("The PDF printer made no file.");
         }

@@ -41,11 +41,13 @@ namespace Program.Tests
         {
             DBL.AppSetting.TotalRounding = 1;
             frmStockAmount frm = Ui.Open(new frmStockAmount());
+            // The three price radios show in their panel's one row, none wrapped out of sight.
+            Assert.All(new[] { "rdPurchase", "rdBalancePrice", "rdSalesPrice" }, r => Assert.True(Ui.Get<FlowLayoutPanel>(frm, "flowLayoutPanel1").ClientRectangle.Contains(Ui.Get<RadioButton>(frm, r).Bounds.Location)));
             Assert.Equal(new[] { ("X", 24m, 72m, "المستودع الرئيسي"), ("Y", 6m, 43.5m, "المستودع الرئيسي"), ("Y", 3m, 21.75m, "الفرع") }, Run(frm, "rdSalesPrice"));
             Assert.Equal("33", Ui.Get<TextBox>(frm, "txtQty").Text);
             Assert.Equal(Math.Round(137.25m, 1).ToString(), Ui.Get<TextBox>(frm, "txtAmount").Text);
             Assert.Equal(new[] { 48m, 30m, 15m }, Run(frm, "rdPurchase").Select(r => r.Item3));
-            Assert.Equal(new[] { 36m, 24m, 12m }, Run(frm, "rdBalancePrice").Select(r => r.Item3));
+            Assert.Equal(new[] { 432m, 24m, 12m }, Run(frm, "rdBalancePrice").Select(r => r.Item3));
             frm.Close();
         }
 

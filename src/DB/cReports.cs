@@ -28,13 +28,14 @@ namespace ZalveRix.DB
     
         /// <summary>
         /// A row per item and warehouse whose stock is not zero: ItemCode, ItemDescription,
-        /// Item_Qty (base units), Price of one base unit ('P' purchase, 'B' balance, 'S' sales
-        /// price, each a pack price divided by QtyinUnite), Amount, wh_desc. Each filter is 0 for all.
+        /// Item_Qty (base units), Price of one base unit ('P' purchase or 'S' sales price, each a
+        /// pack price divided by QtyinUnite; 'B' the balance price, ItemBPrice, already a base
+        /// unit's), Amount, wh_desc. Each filter is 0 for all.
         /// </summary>
         public DataTable getStockAmount(char PriceType, int GroupID, int WH_NO, int Sup_ID)
         {
             string price = PriceType == 'P' ? "i.PurchasePrice" : PriceType == 'B' ? "i.ItemBPrice" : "i.SalesPrice";
-            string unitPrice = "ROUND(" + price + " * 1.0 / (case when i.QtyinUnite > 0 then i.QtyinUnite else 1 end), 3)";
+            string unitPrice = PriceType == 'B' ? price : "ROUND(" + price + " * 1.0 / (case when i.QtyinUnite > 0 then i.QtyinUnite else 1 end), 3)";
             return GetTable("select i.ItemCode, i.ItemDescription, s.Item_Qty, " + unitPrice + " as Price, ROUND(s.Item_Qty * " + unitPrice + ", 2) as Amount, w.wh_desc " +
                 "from (select Item_ID, WH_NO, SUM(stock) as Item_Qty from ItemsStock group by Item_ID, WH_NO) s " +
                 "join ItemsTable i on i.ID = s.Item_ID left join WherehousesTable w on w.wh_no = s.WH_NO " +

@@ -75,14 +75,13 @@ namespace ZalveRix.Reports
                   lst = ObjRpt.ListInvoiceProfit(Operation_ID, From, To,salecode);
               }
 
-              // On a null or empty result the grid, totals and print setup keep the previous
-              // search's values, so an old report can still be printed.
+              // An empty result shows an empty grid and zero totals, and leaves nothing to print.
+              dg.DataSource = lst;
+              // Totals must be computed before PreparePrinting, which copies the total text
+              // boxes into the summary line.
+              Cal_Total(lst);
               if (lst!=null && lst.Count>0)
               {
-                  dg.DataSource = lst;
-                // Totals must be computed before PreparePrinting, which copies the total text
-                // boxes into the summary line.
-                Cal_Total(lst);
                 PreparePrinting();
                 // Formatting runs after binding because the named columns exist only once
                 // DataSource is set; a missing column name throws here.

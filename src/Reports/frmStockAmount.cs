@@ -618,6 +618,7 @@ namespace ZalveRix.Reports
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
             this.flowLayoutPanel1.Size = new System.Drawing.Size(209, 25);
             this.flowLayoutPanel1.TabIndex = 22;
+            this.flowLayoutPanel1.WrapContents = false;
             // 
             // rdPurchase
             // 

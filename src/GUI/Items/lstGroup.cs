@@ -19,7 +19,7 @@ namespace ZalveRix.GUI.Items
 
         protected override void FSearch()
         {
-            lst = new cItemGroup().GetItemsGroups('A').Rows.Cast<DataRow>()
+            lst = new cItemGroup().GetItemsGroups(cUserCookie.Lang).Rows.Cast<DataRow>()
                 .Select(r => new Entity.ItemGroup { ID = int.Parse(r[0].ToString()), ItemGroupName = r[1].ToString() })
                 .Where(g => g.ItemGroupName.Contains(txtKeyword.Text.Trim())).ToList();
             dgResults.DataSource = lst;

@@ -76,14 +76,14 @@ namespace ZalveRix.GUI.SALESMAN
             {
                 lst = dal.getReport(rdSummary.Checked, SALESMANOBJ.SALCODE, dtFrom.getDateAsInt(), dtTo.getDateAsInt());
                 dgResult.DataSource = lst;
-                // An empty or null result still replaces the grid data, but the totals, column
-                // setup and print data keep their values from the last non-empty run.
+                // The totals follow the grid, 0.00 for an empty result; the column setup and print
+                // data are made only for rows.
+                CalcolateTotals();
                 if (lst?.Count > 0)
                 {
                     // Column setup needs the bound columns, so it must follow the DataSource
                     // assignment; the INVNO and ISSDAT columns exist only in the detailed view.
                     Format_DG(rdSummary.Checked);
-                    CalcolateTotals();
 
                     PrePrinting();
                 }

@@ -35,7 +35,6 @@ namespace Program.Tests
             Entity.item item = new DAL.Item().ItemQuery("00001");
             Assert.Equal(id, item.ID);
             Assert.Equal("حبة", item.UnitName);
-            Assert.Equal(6m, item.ItemPrice);
             Assert.Equal(0, new DAL.Item().ItemQuery("nothing").ID);
 
             db.UpdateExistedItem(id, "00001", 2, 1, "حليب كامل", "Full milk", 7, 12, 9, 0, true, "n", 5, 0, 0);

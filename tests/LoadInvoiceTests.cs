@@ -48,6 +48,8 @@ namespace Program.Tests
         [Fact]
         public void CashSale_FillsTheGridWithItsLinesAndTheCheckColumn_AndHeaderAccounts()
         {
+            // Cash sale 5 of book 2 is another document: its line is not listed.
+            TestDb.Exec("update TransactionsTable set Book_ID = 2 where Transaction_ID = @p0", TestDb.AddDocument(3, 5, 20260109, lines: (1, 1, 50, 0, 30)));
             LoadInvoice frm = Load(4, 5);
             Assert.Equal(new[] { "A", "B", "C" }, Codes(frm));
             Assert.NotNull(Grid(frm).Columns["X"]);

@@ -52,6 +52,17 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ItemSearch_InEnglish_ListsAndWritesTheChosenCode()
+        {
+            DBL.AppSetting.Expired = false;
+            TestDb.AddItem("J1", "عصير");
+            DBL.cUserCookie.Lang = 'E';
+            cMessenger msg = Search("J1", "", "", 0, grid => Ui.Call(grid.FindForm(), "dgResults_KeyDown", grid, new KeyEventArgs(Keys.Enter)));
+            DBL.cUserCookie.Lang = 'A';
+            Assert.Equal("J1", msg.Item_Code);
+        }
+
+        [Fact]
         public void ItemSearch_GroupsByExpiry()
         {
             DBL.AppSetting.Expired = true;

@@ -93,25 +93,45 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void Navigation_FirstPreviousNextLast_AndOpensOnTheLatest()
+        public void UnitBarcode_AddsALineInThatUnit_AndMovesBaseUnits()
         {
-            Receipt(1, ("T1", "1", "1"));
-            Receipt(1, ("T1", "1", "2"), ("R1", "1", "1"));
-            Receipt(1, ("T1", "1", "3"));
+            TestDb.Exec("update ItemsTable set ItemBPrice = 3 where ID = @p0; insert into barcodesTable (ID, untno, untaname, untrate, barcode) values (@p0, 2, 'كرتون', 12, '6281000000012')", tea);
+            frmStockTransaction frm = Open(18);
+            Ui.Click(frm, "btnNew");
+            TextBox code = Get<TextBox>(frm, "txtITMCODE");
+            code.Text = "6281000000012";
+            Ui.Call(frm, "FindItem", code, new KeyEventArgs(Keys.Enter));
+            Assert.Equal(("كرتون", 36m.ToString("n")), (Get<TextBox>(frm, "txtUNT").Text, Get<TextBox>(frm, "txtITMCST").Text));
+            Line(frm, "6281000000012", null, "2");
+            Assert.Equal((tea, 12, 36m), (Lines(frm)[0].Item_ID, Lines(frm)[0].Unit_Qty, Lines(frm)[0].Item_Cost));
+            Ui.Click(frm, "btnSave");
+            Assert.Equal(24m, Stock(tea, 1));
+            frm.Close();
+        }
+
+        [Fact]
+        public void Navigation_ReachesTheDocumentsSavedOnTheScreen_AndOpensOnTheLatest()
+        {
             frmStockTransaction frm = Open(18);
             TextBox no = Get<TextBox>(frm, "txtTransactionNo");
-            Assert.Equal("3", no.Text);
+            foreach (string qty in new[] { "1", "2", "3" })
+            {
+                Ui.Click(frm, "btnNew");
+                Line(frm, "T1", "1", qty);
+                Ui.Click(frm, "btnSave");
+            }
             Ui.Click(frm, "btnFirstRecord");
             Assert.Equal(("1", 1m), (no.Text, Lines(frm).Single().Item_qty));
             Ui.Click(frm, "btnBackward");
             Assert.Equal("1", no.Text);
             Ui.Click(frm, "btnForward");
-            Assert.Equal(("2", 2), (no.Text, Lines(frm).Count));
+            Assert.Equal(("2", 2m), (no.Text, Lines(frm).Single().Item_qty));
             Ui.Click(frm, "btnLastRecord");
             Assert.Equal("3", no.Text);
             Ui.Click(frm, "btnForward");
             Assert.Equal("3", no.Text);
             frm.Close();
+            Assert.Equal("3", Get<TextBox>(Open(18), "txtTransactionNo").Text);
         }
 
         [Fact]
@@ -143,7 +163,9 @@ namespace Program.Tests
             frm.Close();
 
             TestDb.Exec("insert into STBEG (INVNO, ISSYEAR, ISSDAT, WH_NO, FLAG) values (3, 2026, 20260104, 1, 0), (4, 2026, 20260108, 2, 0)");
+            Application.OpenForms.OfType<UI.ToastV2>().ToList().ForEach(t => t.Close());
             frm = Open(98);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is UI.ToastV2);
             Ui.Click(frm, "btnNew");
             Assert.True(Get<GroupBox>(frm, "gbInventoryInfo").Visible);
             Assert.Equal("3", Get<TextBox>(frm, "txtInvINVNO").Text);

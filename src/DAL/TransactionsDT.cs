@@ -11,13 +11,6 @@ namespace DAL
             "from TransactionsDetailsTable d join TransactionsTable h on h.Transaction_ID = d.Transaction_ID " +
             "left join ItemsTable i on i.ID = d.Item_ID left join UnitsTable u on u.ID = i.UnitID left join WherehousesTable w on w.wh_no = d.WH_NO ";
 
-        /// <summary>The lines of the operation's document of that number and year, by INVLN.</summary>
-        public List<Entity.TransactionDT> getTransactionDetails(int operation, int no, int year)
-        {
-            return List(GetTable(Lines + "where h.Operation_ID = @Operation and h.Transaction_No = @No and h.issyear = @Year order by d.INVLN",
-                new { Operation = operation, No = no, Year = year }));
-        }
-
         /// <summary>The lines of the document with this ID, by INVLN.</summary>
         public List<Entity.TransactionDT> getTransactionDetails(int transactionID)
         {

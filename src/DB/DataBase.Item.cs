@@ -125,7 +125,8 @@ namespace ZalveRix.DB
         public Entity.item getItemInfo(string code)
         {
             Entity.item i = new Entity.item();
-            DataTable dt = ItemQuery(code);
+            // An item code, or a unit barcode, which gives its item with that unit's name and rate.
+            DataTable dt = ItemAutoSearch(code, "", 0, 'A', true, 0, false);
             if (dt.Rows.Count > 0)
             {
                 DataRow r = dt.Rows[0];
@@ -133,8 +134,7 @@ namespace ZalveRix.DB
                 i.ItemCode = r["ItemCode"].ToString();
                 i.ItemDescription = r["ItemDescription"].ToString();
                 i.UnitName = r["UnitName"].ToString();
-                i.QtyinUnite = int.Parse(r["QtyinUnite"].ToString());
-                i.ItemPrice = decimal.Parse(r["ItemPrice"].ToString());
+                i.QtyinUnite = Convert.ToInt32(r["QtyinUnite"]);
                 i.ItemBPrice = decimal.Parse(r["ItemBPrice"].ToString());
             }
             return i;
@@ -602,6 +602,7 @@ namespace ZalveRix.DB
             switch (Lang)
             {
                 case 'A':
+                case 'E':
                     {
                         // When grouping by expiry, the raw rows of both views are unioned. This
                         // needs VBarcodes and VItems to have matching column lists.
@@ -609,11 +610,6 @@ namespace ZalveRix.DB
                         SelectCommandText = "select " + BarcodeQuery + " from VBarcodes where " + Condition + " group by " + ItemQuery + " union all select " + BarcodeQuery + " from VItems where " + Condition + " group by " + ItemQuery;
                         else
                         SelectCommandText = "select * from VBarcodes where " + Condition + " union all select * from VItems where " + Condition;
-                        break;
-                    }
-                case 'E':
-                    {
-                        
                         break;
                     }
             }

@@ -68,7 +68,7 @@ namespace ZalveRix.GUI.Transactions
                 // outputs then keep their previous values.
                 if (hd?.Transaction_ID > 0)
                 {
-                    InvDT = dtDAL.getTransactionDetails(MOVMNT, InvNo, YEAR);
+                    InvDT = dtDAL.getTransactionDetails(hd.Transaction_ID);
                     // Operations 3 and 7 take the credit-side account, 1 and 26 the debit side;
                     // any other operation leaves InvAcc unchanged.
                     if (hd.Operation_ID == 3 || hd.Operation_ID == 7)

@@ -66,9 +66,9 @@ namespace ZalveRix.GUI.Transactions
     private void List_WH()
     {
       this.whLst = this.whDAL.getList();
-      this.cmbWherehouse.DataSource = this.whLst;
       this.cmbWherehouse.DisplayMember = "wh_desc";
       this.cmbWherehouse.ValueMember = "wh_no";
+      this.cmbWherehouse.DataSource = this.whLst;
     }
 
     private void INIT()
@@ -384,6 +384,8 @@ namespace ZalveRix.GUI.Transactions
         // replaces HDObj and SLST, so the STSB lines below read the reloaded header rather than
         // the object that was just filled in.
         this.Fill_Transaction(this.HDObj.Transaction_No);
+        // The reloaded header has its ID, so PrePare only reads the first and last numbers anew.
+        this.PrePare();
         User_Message.Show("تمت العملية بنجاح", null, ToastV2.ToastType.Success);
 
         // Stock levels are recalculated only after the header and all detail rows are stored, so

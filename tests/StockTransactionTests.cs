@@ -195,16 +195,19 @@ namespace Program.Tests
             Get<TextBox>(frm, "txtITMQTY").Text = "3";
             Ui.Click(frm, "btnAdd");
 
+            // A line with no cost takes the item's balance price for its unit; an unknown code is reported.
+            TestDb.Exec("update ItemsTable set ItemBPrice = 1.5 where ID = @p0", rice);
             string file = Path.GetTempFileName();
-            File.WriteAllLines(file, new[] { "T1,5,2", "06281000000002,1" });
+            File.WriteAllLines(file, new[] { "T1,5,2", "R1,2", "ZZ,1" });
             Ui.WithDialogs(() => Ui.Click(frm, "btnFromFile"), dlg =>
             {
                 Ui.Get<TextBox>(dlg, "txtFile").Text = file;
                 Ui.Click(dlg, "btnLoad");
+                Assert.Contains("ZZ", Ui.Get<Label>(dlg, "lblMissing").Text);
                 Ui.Click(dlg, "btnOk");
             });
-            Assert.Equal(new[] { ("R1", 3m), ("T1", 5m), ("06281000000002", 1m) }, Lines(frm).Select(l => (l.Item_Code, l.Item_qty)));
-            Assert.Equal(10, Lines(frm)[0].Unit_Qty);
+            Assert.Equal(new[] { ("R1", 3m, 10), ("T1", 5m, 1), ("R1", 2m, 10) }, Lines(frm).Select(l => (l.Item_Code, l.Item_qty, l.Unit_Qty)));
+            Assert.Equal((2m, 15m), (Lines(frm)[1].Item_Cost, Lines(frm)[2].Item_Cost));
             frm.Close();
         }
 

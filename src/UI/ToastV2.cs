@@ -29,11 +29,11 @@ namespace UI
 
     public static class User_Message
     {
-        /// <summary>Shows the message in a toast above the owner (a form), or the screen's corner.</summary>
+        /// <summary>Shows the message in a toast in the screen's corner.</summary>
         public static void Show(string message, object owner, ToastV2.ToastType type)
         {
             ToastV2 toast = new ToastV2(message, type);
-            Rectangle area = owner is Form form ? form.Bounds : Screen.PrimaryScreen.WorkingArea;
+            Rectangle area = Screen.PrimaryScreen.WorkingArea;
             toast.Location = new Point(area.Right - toast.Width - 10, area.Bottom - toast.Height - 10);
             toast.Show();
         }

@@ -17,8 +17,8 @@ namespace System.Data.SqlClient
             Connection = connection;
         }
 
-        public string CommandText { get; set; }
-        public SqlConnection Connection { get; set; }
+        public string CommandText { get; }
+        public SqlConnection Connection { get; }
         public CommandType CommandType { get; set; } = CommandType.Text;
         public SqlParameterCollection Parameters { get; } = new SqlParameterCollection();
 

@@ -6,7 +6,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.SqlClient
 {
-    public sealed class SqlConnection : IDisposable
+    public sealed class SqlConnection
     {
         internal readonly SqliteConnection Inner;
 
@@ -24,8 +24,6 @@ namespace System.Data.SqlClient
         }
 
         public void Close() => Inner.Close();
-
-        public void Dispose() => Inner.Dispose();
     }
 
     /// <summary>SQLite's errors surface under SQL Server's exception type.</summary>

@@ -8,7 +8,7 @@ namespace DAL
     public class TransactionsDT : cDB
     {
         private const string Lines = "select d.*, i.ItemCode, i.ItemDescription, i.ItemDescription_En, u.UnitName, u.En_UnitName, w.wh_desc " +
-            "from TransactionsDetailsTable d join TransactionsTable h on h.Transaction_ID = d.Transaction_ID " +
+            "from TransactionsDetailsTable d " +
             "left join ItemsTable i on i.ID = d.Item_ID left join UnitsTable u on u.ID = i.UnitID left join WherehousesTable w on w.wh_no = d.WH_NO ";
 
         /// <summary>The lines of the document with this ID, by INVLN.</summary>

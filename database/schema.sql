@@ -73,13 +73,14 @@ CREATE VIEW QItemsTable AS
 -- VItems and VBarcodes share one column list: an item's own unit, and the units of its barcodes (stock in base units).
 CREATE VIEW VItems AS
  SELECT i.ID, i.ItemCode, i.GroupID, i.ItemDescription, i.ItemDescription_En, i.QtyinUnite AS QtyInUnite, i.SalesPrice, i.MinPrice,
-  i.ItemLastCost, u.UnitName, u.En_UnitName AS untename, i.ItemBPrice, i.isservice, i.ISVAT AS isvat, IFNULL(s.stock, 0) AS stock,
+  i.ItemLastCost, u.UnitName, u.En_UnitName AS untename, i.ItemBPrice, i.ItemPrice, i.isservice, i.ISVAT AS isvat, IFNULL(s.stock, 0) AS stock,
   s.WH_NO AS wh_no, w.wh_desc, i.lk, i.RegisterNO, i.TAX1, IFNULL(s.Expired, 0) AS Expired
  FROM ItemsTable i LEFT JOIN UnitsTable u ON u.ID = i.UnitID LEFT JOIN ItemsStock s ON s.Item_ID = i.ID
   LEFT JOIN WherehousesTable w ON w.wh_no = s.WH_NO;
 CREATE VIEW VBarcodes AS
  SELECT i.ID, b.barcode AS ItemCode, i.GroupID, i.ItemDescription, i.ItemDescription_En, b.untrate AS QtyInUnite, b.untspric AS SalesPrice,
-  b.untmspric AS MinPrice, i.ItemLastCost, b.untaname AS UnitName, b.untename, i.ItemBPrice, i.isservice, i.ISVAT AS isvat,
+  b.untmspric AS MinPrice, i.ItemLastCost, b.untaname AS UnitName, b.untename, i.ItemBPrice, IFNULL(b.untcprc, 0) AS ItemPrice,
+  i.isservice, i.ISVAT AS isvat,
   IFNULL(s.stock, 0) AS stock, s.WH_NO AS wh_no, w.wh_desc, i.lk, i.RegisterNO, i.TAX1, IFNULL(s.Expired, 0) AS Expired
  FROM barcodesTable b JOIN ItemsTable i ON i.ID = b.ID LEFT JOIN ItemsStock s ON s.Item_ID = i.ID
   LEFT JOIN WherehousesTable w ON w.wh_no = s.WH_NO;

@@ -41,6 +41,7 @@ namespace Program.Tests
             DataRow r = db.GetItemInfo(id).Rows[0];
             Assert.Equal("حليب كامل", r["ItemDescription"].ToString());
             Assert.Equal(7m, decimal.Parse(r["ItemPrice"].ToString()));
+            Assert.Equal(7m, new DAL.Item().ItemQuery("00001").ItemPrice);
             Assert.Equal(5, int.Parse(r["Sup_ID"].ToString()));
 
             int used = Add("00002", "زبادي");

@@ -95,7 +95,7 @@ namespace Program.Tests
         [Fact]
         public void UnitBarcode_AddsALineInThatUnit_AndMovesBaseUnits()
         {
-            TestDb.Exec("update ItemsTable set ItemBPrice = 3 where ID = @p0; insert into barcodesTable (ID, untno, untaname, untrate, barcode) values (@p0, 2, 'كرتون', 12, '6281000000012')", tea);
+            TestDb.Exec("update ItemsTable set ItemBPrice = 3 where ID = @p0; insert into barcodesTable (ID, untno, untaname, untrate, barcode) values (@p0, 2, 'كرتون', 12, '6281000000012'), (@p0, 3, 'صندوق', 12, '6281000000029')", tea);
             frmStockTransaction frm = Open(18);
             Ui.Click(frm, "btnNew");
             TextBox code = Get<TextBox>(frm, "txtITMCODE");
@@ -106,6 +106,7 @@ namespace Program.Tests
             Assert.Equal((tea, 12, 36m), (Lines(frm)[0].Item_ID, Lines(frm)[0].Unit_Qty, Lines(frm)[0].Item_Cost));
             Ui.Click(frm, "btnSave");
             Assert.Equal(24m, Stock(tea, 1));
+            Assert.Equal("كرتون", Lines(frm).Single().UnitName);
             frm.Close();
         }
 

@@ -7,9 +7,15 @@ namespace DAL
 {
     public class TransactionsDT : cDB
     {
-        private const string Lines = "select d.*, i.ItemCode, i.ItemDescription, i.ItemDescription_En, u.UnitName, u.En_UnitName, w.wh_desc " +
+        // A line in one of its item's barcode units (Unit_Qty is that barcode's rate, not the item's own) takes the
+        // name of the first such barcode.
+        private const string Lines = "select d.*, i.ItemCode, i.ItemDescription, i.ItemDescription_En, " +
+            "case when b.ID is null then u.UnitName else b.untaname end as UnitName, " +
+            "case when b.ID is null then u.En_UnitName else b.untename end as En_UnitName, w.wh_desc " +
             "from TransactionsDetailsTable d " +
-            "left join ItemsTable i on i.ID = d.Item_ID left join UnitsTable u on u.ID = i.UnitID left join WherehousesTable w on w.wh_no = d.WH_NO ";
+            "left join ItemsTable i on i.ID = d.Item_ID left join UnitsTable u on u.ID = i.UnitID left join WherehousesTable w on w.wh_no = d.WH_NO " +
+            "left join barcodesTable b on b.ID = d.Item_ID and b.untrate = d.Unit_Qty and d.Unit_Qty <> i.QtyinUnite " +
+            "and b.untno = (select min(x.untno) from barcodesTable x where x.ID = b.ID and x.untrate = b.untrate) ";
 
         /// <summary>The lines of the document with this ID, by INVLN.</summary>
         public List<Entity.TransactionDT> getTransactionDetails(int transactionID)

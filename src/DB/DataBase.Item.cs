@@ -136,6 +136,7 @@ namespace ZalveRix.DB
                 i.UnitName = r["UnitName"].ToString();
                 i.QtyinUnite = Convert.ToInt32(r["QtyinUnite"]);
                 i.ItemBPrice = decimal.Parse(r["ItemBPrice"].ToString());
+                i.ItemPrice = decimal.Parse(r["ItemPrice"].ToString());
             }
             return i;
         }
@@ -593,8 +594,8 @@ namespace ZalveRix.DB
             // The barcode side sums stock per item and warehouse. ItemQuery is the same column
             // list without the sum and serves as its GROUP BY list, so the two lists must change
             // together.
-            string BarcodeQuery = "ID,ItemCode,GroupID,ItemDescription,ItemDescription_En,QtyInUnite,SalesPrice,MinPrice,ItemLastCost,UnitName,untename,ItemBPrice,isservice,isvat,sum(stock) as stock,wh_no,wh_desc,lk,RegisterNO,TAX1";
-            string ItemQuery = "ID,ItemCode,GroupID,ItemDescription,ItemDescription_En,QtyInUnite,SalesPrice,MinPrice,ItemLastCost,UnitName,untename,ItemBPrice,isservice,isvat,wh_no,wh_desc,lk,RegisterNO,TAX1";
+            string BarcodeQuery = "ID,ItemCode,GroupID,ItemDescription,ItemDescription_En,QtyInUnite,SalesPrice,MinPrice,ItemLastCost,UnitName,untename,ItemBPrice,ItemPrice,isservice,isvat,sum(stock) as stock,wh_no,wh_desc,lk,RegisterNO,TAX1";
+            string ItemQuery = "ID,ItemCode,GroupID,ItemDescription,ItemDescription_En,QtyInUnite,SalesPrice,MinPrice,ItemLastCost,UnitName,untename,ItemBPrice,ItemPrice,isservice,isvat,wh_no,wh_desc,lk,RegisterNO,TAX1";
 
 
 

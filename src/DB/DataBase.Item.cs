@@ -126,7 +126,8 @@ namespace ZalveRix.DB
         {
             Entity.item i = new Entity.item();
             // An item code, or a unit barcode, which gives its item with that unit's name and rate.
-            DataTable dt = ItemAutoSearch(code, "", 0, 'A', true, 0, false);
+            // Its rows are taken ungrouped (GroupByExpire true), as only they carry the views' ItemPrice.
+            DataTable dt = ItemAutoSearch(code, "", 0, 'A', true, 0, true);
             if (dt.Rows.Count > 0)
             {
                 DataRow r = dt.Rows[0];
@@ -594,8 +595,8 @@ namespace ZalveRix.DB
             // The barcode side sums stock per item and warehouse. ItemQuery is the same column
             // list without the sum and serves as its GROUP BY list, so the two lists must change
             // together.
-            string BarcodeQuery = "ID,ItemCode,GroupID,ItemDescription,ItemDescription_En,QtyInUnite,SalesPrice,MinPrice,ItemLastCost,UnitName,untename,ItemBPrice,ItemPrice,isservice,isvat,sum(stock) as stock,wh_no,wh_desc,lk,RegisterNO,TAX1";
-            string ItemQuery = "ID,ItemCode,GroupID,ItemDescription,ItemDescription_En,QtyInUnite,SalesPrice,MinPrice,ItemLastCost,UnitName,untename,ItemBPrice,ItemPrice,isservice,isvat,wh_no,wh_desc,lk,RegisterNO,TAX1";
+            string BarcodeQuery = "ID,ItemCode,GroupID,ItemDescription,ItemDescription_En,QtyInUnite,SalesPrice,MinPrice,ItemLastCost,UnitName,untename,ItemBPrice,isservice,isvat,sum(stock) as stock,wh_no,wh_desc,lk,RegisterNO,TAX1";
+            string ItemQuery = "ID,ItemCode,GroupID,ItemDescription,ItemDescription_En,QtyInUnite,SalesPrice,MinPrice,ItemLastCost,UnitName,untename,ItemBPrice,isservice,isvat,wh_no,wh_desc,lk,RegisterNO,TAX1";
 
 
 

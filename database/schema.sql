@@ -70,18 +70,19 @@ CREATE VIEW QItemsTable AS
  SELECT i.*, u.UnitName, u.En_UnitName, g.ItemGroupName,
   (SELECT IFNULL(SUM(s.stock), 0) FROM ItemsStock s WHERE s.Item_ID = i.ID) AS stock
  FROM ItemsTable i LEFT JOIN UnitsTable u ON u.ID = i.UnitID LEFT JOIN ItemsGroupsTable g ON g.ID = i.GroupID;
--- VItems and VBarcodes share one column list: an item's own unit, and the units of its barcodes (stock in base units).
+-- VItems and VBarcodes share one column list: an item's own unit, and the units of its barcodes (stock in base units);
+-- barcode and untspric, which the item search filters VBarcodes by, are the item's own code and price in VItems.
 CREATE VIEW VItems AS
  SELECT i.ID, i.ItemCode, i.GroupID, i.ItemDescription, i.ItemDescription_En, i.QtyinUnite AS QtyInUnite, i.SalesPrice, i.MinPrice,
   i.ItemLastCost, u.UnitName, u.En_UnitName AS untename, i.ItemBPrice, i.ItemPrice, i.isservice, i.ISVAT AS isvat, IFNULL(s.stock, 0) AS stock,
-  s.WH_NO AS wh_no, w.wh_desc, i.lk, i.RegisterNO, i.TAX1, IFNULL(s.Expired, 0) AS Expired
+  s.WH_NO AS wh_no, w.wh_desc, i.lk, i.RegisterNO, i.TAX1, IFNULL(s.Expired, 0) AS Expired, i.ItemCode AS barcode, i.SalesPrice AS untspric
  FROM ItemsTable i LEFT JOIN UnitsTable u ON u.ID = i.UnitID LEFT JOIN ItemsStock s ON s.Item_ID = i.ID
   LEFT JOIN WherehousesTable w ON w.wh_no = s.WH_NO;
 CREATE VIEW VBarcodes AS
  SELECT i.ID, b.barcode AS ItemCode, i.GroupID, i.ItemDescription, i.ItemDescription_En, b.untrate AS QtyInUnite, b.untspric AS SalesPrice,
   b.untmspric AS MinPrice, i.ItemLastCost, b.untaname AS UnitName, b.untename, i.ItemBPrice, IFNULL(b.untcprc, 0) AS ItemPrice,
   i.isservice, i.ISVAT AS isvat,
-  IFNULL(s.stock, 0) AS stock, s.WH_NO AS wh_no, w.wh_desc, i.lk, i.RegisterNO, i.TAX1, IFNULL(s.Expired, 0) AS Expired
+  IFNULL(s.stock, 0) AS stock, s.WH_NO AS wh_no, w.wh_desc, i.lk, i.RegisterNO, i.TAX1, IFNULL(s.Expired, 0) AS Expired, b.barcode, b.untspric
  FROM barcodesTable b JOIN ItemsTable i ON i.ID = b.ID LEFT JOIN ItemsStock s ON s.Item_ID = i.ID
   LEFT JOIN WherehousesTable w ON w.wh_no = s.WH_NO;
 CREATE VIEW QstPriceLogs AS

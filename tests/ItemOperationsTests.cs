@@ -137,6 +137,8 @@ namespace Program.Tests
             Assert.Equal(new[] { "1", "2" }, list.Rows.Cast<DataRow>().Select(r => r["untno"].ToString()));
             Assert.Equal(110m, decimal.Parse(list.Rows[1]["untspric"].ToString()));
             Assert.Single(db.ItemAutoSearch("6281000000001", "", 0, 'A', true, 0, false).Rows);
+            // A price is matched as text on the barcode side: 5 finds the box at 55.
+            Assert.Equal("6281000000001", Assert.Single(db.ItemAutoSearch("", "", 5, 'A', false, 0, false).Rows.Cast<DataRow>())["ItemCode"].ToString());
         }
 
         [Fact]
@@ -165,18 +167,28 @@ namespace Program.Tests
             TestDb.Exec("update ItemsTable set DiscountPercents = 2.5 where ID = @p0", id);
             Assert.Equal(2.5m, db.GetItemDiscount(id));
             Assert.Equal(0m, db.LastPrice(Add("P2", "ملح")));
+            // An unknown item, or a NULL discount, gives 0.
+            TestDb.Exec("update ItemsTable set DiscountPercents = NULL where ID = @p0", id);
+            Assert.Equal(0m, db.GetItemDiscount(id));
+            Assert.Equal(0m, db.GetMinPrice(-1));
+            db.GConnect();
+            Assert.Equal(0m, db.getItemPrice("nothing"));
+            db.GDiconnect();
         }
 
         [Fact]
         public void NewItemCodes_PerGroupOverallAndScale()
         {
             DBL.AppSetting.AutoCodeLen = 5;
-            Add("00009", "x", 1); Add("00042", "y", 2); Add("1234567890123", "z", 2); Add("2000", "w", 1, scale: true);
+            Add("00009", "x", 1); Add("00042", "y", 2); Add("1234567890123", "z", 2); Add("2000", "w", 1, scale: true); Add("999", "v", 1, scale: true);
             Assert.Equal(10, db.getNewItemCode(1));
             Assert.Equal(43, db.getNewItemCode(2));
             Assert.Equal(1, db.getNewItemCode(3));
             Assert.Equal(43, db.getNewItemCode());
             Assert.Equal(2001, db.getNewScaleCode());
+            // A group whose only code of that length is not a number starts at 1.
+            Add("AB123", "u", 3);
+            Assert.Equal(1, db.getNewItemCode(3));
         }
 
         [Fact]

@@ -65,6 +65,11 @@ namespace Program.Tests
             Ui.Click(frm, "btnNew");
             Assert.Equal("1", Get<TextBox>(frm, "txtTransactionNo").Text);
             Get<ComboBox>(frm, "cmbWherehouse").SelectedValue = 2;
+            // A document with no lines is not saved; a cost that is not a number adds no line.
+            Ui.Click(frm, "btnSave");
+            Assert.Equal(0L, TestDb.Exec("select count(*) from TransactionsTable"));
+            Line(frm, "T1", "x", "10");
+            Assert.Empty(Lines(frm));
             Line(frm, "T1", "2.5", "10");
             Line(frm, "R1", "30", "2");
             Line(frm, "(01)06281000000002(17)270131", "4", "5");
@@ -115,6 +120,8 @@ namespace Program.Tests
         {
             frmStockTransaction frm = Open(18);
             TextBox no = Get<TextBox>(frm, "txtTransactionNo");
+            Ui.Click(frm, "btnBackward");
+            Assert.Equal("", no.Text);
             foreach (string qty in new[] { "1", "2", "3" })
             {
                 Ui.Click(frm, "btnNew");
@@ -133,6 +140,26 @@ namespace Program.Tests
             Assert.Equal("3", no.Text);
             frm.Close();
             Assert.Equal("3", Get<TextBox>(Open(18), "txtTransactionNo").Text);
+        }
+
+        [Fact]
+        public void ADocumentOfAnotherYear_IsSavedInItsYearAndReadBack()
+        {
+            TestDb.AddDocument(18, 1, 20250105, lines: (rice, 2, 1, 0, 1));
+            Receipt(1, ("T1", "1", "4"));
+            frmStockTransaction frm = Ui.Open(new frmStockTransaction(2025, 18, 1, 1));
+            Ui.Click(frm, "btnEdit");
+            Get<TextBox>(frm, "txtTitle").Text = "2025";
+            Ui.Click(frm, "btnSave");
+            Assert.Equal(2025, Convert.ToInt32(TestDb.Exec("select issyear from TransactionsTable where Transaction_Title = '2025'")));
+            Assert.Equal("R1", Lines(frm).Single().Item_Code);
+            Assert.Equal("T1", TestDb.Exec("select i.ItemCode from TransactionsDetailsTable d join TransactionsTable h on h.Transaction_ID = d.Transaction_ID join ItemsTable i on i.ID = d.Item_ID where h.issyear = 2026"));
+            // A new document from there takes the session year, and is read back from it.
+            Ui.Click(frm, "btnNew");
+            Line(frm, "T1", "1", "2");
+            Ui.Click(frm, "btnSave");
+            Assert.Equal(("2", 2m), (Get<TextBox>(frm, "txtTransactionNo").Text, Lines(frm).Single().Item_qty));
+            frm.Close();
         }
 
         [Fact]

@@ -109,9 +109,9 @@ namespace ZalveRix.DB
             decimal result = 0;
             try
             {
-                 // If no item has this code, ExecuteScalar returns null and the ToString call
-                 // throws. That exception is not a SqlException, so it is not caught here.
-                 decimal.TryParse(cmd.ExecuteScalar().ToString(), out result);
+                 // If no item has this code, ExecuteScalar returns null, which reads as "" and
+                 // leaves 0.
+                 decimal.TryParse(Convert.ToString(cmd.ExecuteScalar()), out result);
             }
             catch(SqlException e)
             {
@@ -609,9 +609,9 @@ namespace ZalveRix.DB
                         // When grouping by expiry, the raw rows of both views are unioned. This
                         // needs VBarcodes and VItems to have matching column lists.
                         if(GroupByExpire==false)
-                        SelectCommandText = "select " + BarcodeQuery + " from VBarcodes where " + Condition + " group by " + ItemQuery + " union all select " + BarcodeQuery + " from VItems where " + Condition + " group by " + ItemQuery;
+                        SelectCommandText = "select " + BarcodeQuery + " from VBarcodes where " + BarcodesCondition + " group by " + ItemQuery + " union all select " + BarcodeQuery + " from VItems where " + Condition + " group by " + ItemQuery;
                         else
-                        SelectCommandText = "select * from VBarcodes where " + Condition + " union all select * from VItems where " + Condition;
+                        SelectCommandText = "select * from VBarcodes where " + BarcodesCondition + " union all select * from VItems where " + Condition;
                         break;
                     }
             }
@@ -673,8 +673,7 @@ namespace ZalveRix.DB
         }
 
         /// <summary>
-        /// If no row exists, the null scalar makes ToString throw an exception that is not a
-        /// SqlException, so it escapes this method.
+        /// Gives 0 if no row exists or the discount is NULL.
         /// </summary>
         public decimal GetItemDiscount(int ItemID)
         {
@@ -687,7 +686,7 @@ namespace ZalveRix.DB
             try
             {
 
-                Disc = decimal.Parse(cmd.ExecuteScalar().ToString());
+                decimal.TryParse(Convert.ToString(cmd.ExecuteScalar()), out Disc);
             }
             catch(SqlException e)
             {
@@ -715,7 +714,7 @@ namespace ZalveRix.DB
             try
             {
 
-                MinPrice = decimal.Parse(cmd.ExecuteScalar().ToString());
+                decimal.TryParse(Convert.ToString(cmd.ExecuteScalar()), out MinPrice);
             }
             catch(SqlException e)
             {
@@ -846,9 +845,9 @@ namespace ZalveRix.DB
                 if (obdj != null && obdj.ToString() != "")
                     int.TryParse(obdj.ToString(), out Result);
             }
-            catch
+            catch (Exception e)
             {
-
+                ErrorLog.ErrLog(e.ToString());
             }
             finally
             {
@@ -1360,9 +1359,10 @@ namespace ZalveRix.DB
             {
                 adapt.Fill(dt);
                 // When the group has no code of that length, Max gives NULL. That reads back as an
-                // empty string, so Result stays 0 and the method returns 1.
+                // empty string, so Result stays 0 and the method returns 1; so does a code that is
+                // not a number.
                 if (dt.Rows.Count > 0 && dt.Rows[0][0].ToString() != "")
-                    Result = int.Parse(dt.Rows[0][0].ToString());
+                    int.TryParse(dt.Rows[0][0].ToString(), out Result);
             }
             catch (SqlException e)
             {
@@ -1393,7 +1393,7 @@ namespace ZalveRix.DB
             {
                 adapt.Fill(dt);
                 if(dt.Rows.Count>0 && dt.Rows[0][0].ToString() != "")
-                Result = int.Parse(dt.Rows[0][0].ToString());
+                int.TryParse(dt.Rows[0][0].ToString(), out Result);
             }
             catch(SqlException e)
             {
@@ -1410,9 +1410,10 @@ namespace ZalveRix.DB
         public int getNewScaleCode()
         {
             this.Connect();
-            // Only items flagged as scale items count here. There is no length filter, so one long
-            // numeric scale code decides every later value.
-            string Query = "select Max(ItemCode) from ItemsTable where scale  = 'true'";
+            // Only items flagged as scale items count here, their codes compared as numbers, so
+            // "10" is above "9". There is no length filter, so one long numeric scale code decides
+            // every later value.
+            string Query = "select Max(cast(ItemCode as int)) from ItemsTable where scale  = 'true'";
             DataTable dt = new DataTable();
             cmd = new System.Data.SqlClient.SqlCommand(Query, con);
             adapt = new System.Data.SqlClient.SqlDataAdapter(cmd);

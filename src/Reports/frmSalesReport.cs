@@ -93,7 +93,7 @@ namespace ZalveRix.Reports
                 Book_No = frm.BOOKNO;
                 txtBook.Text = Book_No.ToString();
             }
-
+            frm.Dispose();
         }
 
         private void Select_First_Book()
@@ -115,6 +115,12 @@ namespace ZalveRix.Reports
                     int.TryParse(dt.Rows[0]["ID"].ToString(), out Book_No);
                     txtBook.Text = Book_No.ToString();
                 }
+                else
+                {
+                    // An operation with no books leaves none chosen, so the search skips the query.
+                    Book_No = 0;
+                    txtBook.Text = "";
+                }
             }
         }
 
@@ -132,13 +138,14 @@ namespace ZalveRix.Reports
                 strFDate = string.Format("{0:####/##/##}", FDate);
                 strTDate = string.Format("{0:####/##/##}", TDate);
 
+                dt = null;
                 try
                 {
                     if (FDate > 0 && TDate > 0 && Book_No > 0)
                         dt = dbObj.getOperationSummary(int.Parse(cmbOperations.SelectedValue.ToString()), FDate, TDate, Book_No);
                 }
                 catch { }
-                // When no search ran, dt still holds the result of the previous search.
+                // When no search ran, dt is null, and the grid and totals are emptied below.
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     dg.DataSource = dt;

@@ -230,7 +230,7 @@ namespace ZalveRix.GUI.Transactions
     {
       this.FClear();
       // ISSYEAR 0 means "use the session year". Once it is set, the value sticks for later
-      // navigation on this form.
+      // navigation on this form, until a save reads its document back from another year.
       if (this.ISSYEAR == 0)
         this.ISSYEAR = cUserCookie.Year;
 
@@ -340,7 +340,9 @@ namespace ZalveRix.GUI.Transactions
         this.HDObj.Book_ID = 1;
         this.HDObj.Operation_ID = this.MOVMNT;
         this.HDObj.Transaction_No = int.Parse(this.txtTransactionNo.Text);
-        this.HDObj.issyear = cUserCookie.Year;
+        // A new document takes the session year; a loaded one keeps its own.
+        if (this.HDObj.issyear == 0)
+          this.HDObj.issyear = cUserCookie.Year;
 
         this.HDObj.Transaction_Dates = this.dt.getDateAsInt();
         this.HDObj.Tim = this.dt.getTimeByFormat(AppSetting.TimFT);
@@ -382,7 +384,8 @@ namespace ZalveRix.GUI.Transactions
 
         // The document is reloaded before the stock update. Fill_Transaction calls FClear, which
         // replaces HDObj and SLST, so the STSB lines below read the reloaded header rather than
-        // the object that was just filled in.
+        // the object that was just filled in. It is read back from the year it was saved in.
+        this.ISSYEAR = this.HDObj.issyear;
         this.Fill_Transaction(this.HDObj.Transaction_No);
         // The reloaded header has its ID, so PrePare only reads the first and last numbers anew.
         this.PrePare();
@@ -441,7 +444,7 @@ namespace ZalveRix.GUI.Transactions
 
       if (this.DLST == null && this.DLST.Count == 0)
         isValid++;
-      if (this.SLST == null && this.SLST.Count == 0)
+      if (this.SLST == null || this.SLST.Count == 0)
         isValid++;
 
       if (isValid == 0)
@@ -462,7 +465,9 @@ namespace ZalveRix.GUI.Transactions
 
     private void Navigate(object sender, EventArgs e)
     {
-      int CurNO = int.Parse(this.txtTransactionNo.Text);
+      // An empty number box, before any document exists, counts as 0.
+      int CurNO = 0;
+      int.TryParse(this.txtTransactionNo.Text, out CurNO);
       Button b = (Button)sender;
       string Dock = b.Tag.ToString().Trim();
 
@@ -511,6 +516,7 @@ namespace ZalveRix.GUI.Transactions
         cMessenger msg = new cMessenger();
         frmItemSearch items = new frmItemSearch(ref msg, 1);
         items.ShowDialog();
+        items.Dispose();
         if (msg.Item_Code.Trim() != "")
         {
           this.txtITMCODE.Text = msg.Item_Code.Trim();
@@ -595,10 +601,11 @@ namespace ZalveRix.GUI.Transactions
     {
       if (this.itm != null && this.itm.ID > 0)
       {
-        decimal QTY = 0;
+        decimal QTY = 0, COST = 0;
         decimal.TryParse(this.txtITMQTY.Text, out QTY);
-        // A quantity that is zero, negative or not numeric adds nothing.
-        if (QTY > 0)
+        // A quantity that is zero, negative or not numeric, or a cost that is not numeric, adds
+        // nothing.
+        if (QTY > 0 && decimal.TryParse(this.txtITMCST.Text, out COST))
           this.Add(this.itm, QTY);
       }
     }

@@ -30,6 +30,7 @@ namespace ZalveRix.GUI.Reports.Sales
                 Group_Name = form.SelectedGroup.ItemGroupName;
                 Group_ID = form.SelectedGroup.ID;
             }
+            form.Dispose();
         }
 
         //Generate Result

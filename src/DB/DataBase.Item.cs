@@ -71,10 +71,8 @@ namespace ZalveRix.DB
         {
             this.Connect();
             string SelectCommandText = "";
-            DataTable ItemsTable = new DataTable();
             SelectCommandText = "Select Count(ID) from TransactionsDetailsTable where Item_ID  =" + ID.ToString();
             cmd = new System.Data.SqlClient.SqlCommand(SelectCommandText, con);
-            adapt = new System.Data.SqlClient.SqlDataAdapter();
             int result = 0;
             try
             {
@@ -101,11 +99,9 @@ namespace ZalveRix.DB
         {
             string SelectCommandText = "";
 
-            DataTable ItemsTable = new DataTable();
             SelectCommandText = "Select SalesPrice from QItemsTable where ItemCode  = @code";
             cmd = new System.Data.SqlClient.SqlCommand(SelectCommandText, con);
             cmd.Parameters.AddWithValue("@code", code ?? "");
-            adapt = new System.Data.SqlClient.SqlDataAdapter();
             decimal result = 0;
             try
             {
@@ -552,11 +548,10 @@ namespace ZalveRix.DB
                 keywords = ArName.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 // The same per-word clause is built for both views, and both use the @w0, @w1 …
                 // names bound further down.
-                string arabicConditions = string.Join(" and ", keywords.Select((w, n) => string.Format("ItemDescription like '%' + @w{0} + '%'", n)));
-                string englishConditions = string.Join(" and ", keywords.Select((w, n) => string.Format("ItemDescription like '%' + @w{0} + '%'", n)));
+                string nameConditions = string.Join(" and ", keywords.Select((w, n) => string.Format("ItemDescription like '%' + @w{0} + '%'", n)));
                 
-                Condition += "(" + arabicConditions + ")";
-                BarcodesCondition += "(" + englishConditions + ")";
+                Condition += "(" + nameConditions + ")";
+                BarcodesCondition += "(" + nameConditions + ")";
             }
 
             if (Price > 0)
@@ -592,11 +587,11 @@ namespace ZalveRix.DB
                 Condition += string.Format("WH_NO = {0}", WH_NO);
                 BarcodesCondition += string.Format("WH_NO = {0}", WH_NO);
             }
-            // The barcode side sums stock per item and warehouse. ItemQuery is the same column
-            // list without the sum and serves as its GROUP BY list, so the two lists must change
+            // Both views sum stock per item and warehouse. GroupColumns is the same column list
+            // without the sum and serves as its GROUP BY list, so the two lists must change
             // together.
-            string BarcodeQuery = "ID,ItemCode,GroupID,ItemDescription,ItemDescription_En,QtyInUnite,SalesPrice,MinPrice,ItemLastCost,UnitName,untename,ItemBPrice,isservice,isvat,sum(stock) as stock,wh_no,wh_desc,lk,RegisterNO,TAX1";
-            string ItemQuery = "ID,ItemCode,GroupID,ItemDescription,ItemDescription_En,QtyInUnite,SalesPrice,MinPrice,ItemLastCost,UnitName,untename,ItemBPrice,isservice,isvat,wh_no,wh_desc,lk,RegisterNO,TAX1";
+            string SelectColumns = "ID,ItemCode,GroupID,ItemDescription,ItemDescription_En,QtyInUnite,SalesPrice,MinPrice,ItemLastCost,UnitName,untename,ItemBPrice,isservice,isvat,sum(stock) as stock,wh_no,wh_desc,lk,RegisterNO,TAX1";
+            string GroupColumns = "ID,ItemCode,GroupID,ItemDescription,ItemDescription_En,QtyInUnite,SalesPrice,MinPrice,ItemLastCost,UnitName,untename,ItemBPrice,isservice,isvat,wh_no,wh_desc,lk,RegisterNO,TAX1";
 
 
 
@@ -609,7 +604,7 @@ namespace ZalveRix.DB
                         // When grouping by expiry, the raw rows of both views are unioned. This
                         // needs VBarcodes and VItems to have matching column lists.
                         if(GroupByExpire==false)
-                        SelectCommandText = "select " + BarcodeQuery + " from VBarcodes where " + BarcodesCondition + " group by " + ItemQuery + " union all select " + BarcodeQuery + " from VItems where " + Condition + " group by " + ItemQuery;
+                        SelectCommandText = "select " + SelectColumns + " from VBarcodes where " + BarcodesCondition + " group by " + GroupColumns + " union all select " + SelectColumns + " from VItems where " + Condition + " group by " + GroupColumns;
                         else
                         SelectCommandText = "select * from VBarcodes where " + BarcodesCondition + " union all select * from VItems where " + Condition;
                         break;
@@ -680,7 +675,6 @@ namespace ZalveRix.DB
             this.Connect();
             string SelectCommandText = "";
             decimal Disc = 0.00M;
-            DataTable ItemsTable = new DataTable();
             SelectCommandText = "Select DiscountPercents from ItemsTable where ID = " + ItemID.ToString();
             cmd = new System.Data.SqlClient.SqlCommand(SelectCommandText, con);
             try
@@ -708,7 +702,6 @@ namespace ZalveRix.DB
             this.Connect();
             string SelectCommandText = "";
             decimal MinPrice = 0.00M;
-            DataTable ItemsTable = new DataTable();
             SelectCommandText = "Select MinPrice from ItemsTable where ID = " + ItemID.ToString();
             cmd = new System.Data.SqlClient.SqlCommand(SelectCommandText, con);
             try
@@ -841,9 +834,9 @@ namespace ZalveRix.DB
             int Result = 0;
             try
             {
-                object obdj = cmd.ExecuteScalar();
-                if (obdj != null && obdj.ToString() != "")
-                    int.TryParse(obdj.ToString(), out Result);
+                object obj = cmd.ExecuteScalar();
+                if (obj != null && obj.ToString() != "")
+                    int.TryParse(obj.ToString(), out Result);
             }
             catch (Exception e)
             {
@@ -1031,7 +1024,7 @@ namespace ZalveRix.DB
             {
                 object ObjectResult = cmd.ExecuteScalar();
                 if (ObjectResult != null && ObjectResult.ToString() != "")
-                    Result = int.Parse(cmd.ExecuteScalar().ToString());
+                    Result = int.Parse(ObjectResult.ToString());
                 else
                     Result = 0;
             }
@@ -1159,10 +1152,10 @@ namespace ZalveRix.DB
         /// <summary>
         /// Lists the unit barcodes of one item, ordered by unit number.
         /// </summary>
-        public DataTable ListITMBARCODE(int local)
+        public DataTable ListITMBARCODE(int ItemID)
         {
             this.Connect();
-            string SelectCommandText = "select * from barcodesTable where id = " + local.ToString()+" order by untno ";
+            string SelectCommandText = "select * from barcodesTable where id = " + ItemID.ToString()+" order by untno ";
 
             DataTable BarcodesTable = new DataTable();
             cmd = new System.Data.SqlClient.SqlCommand(SelectCommandText, con);

@@ -350,9 +350,9 @@ namespace ZalveRix.GUI.Transactions
 
         this.HDObj.Transaction_Title = this.txtTitle.Text;
 
-        int wh_no_tmp = 0;
-        int.TryParse(this.cmbWherehouse.SelectedValue.ToString(), out wh_no_tmp);
-        Entity.wherehouses whObj = this.whLst.Find(x => x.wh_no == wh_no_tmp);
+        int whno = 0;
+        int.TryParse(this.cmbWherehouse.SelectedValue.ToString(), out whno);
+        Entity.wherehouses whObj = this.whLst.Find(x => x.wh_no == whno);
         // The warehouse number is stored as text in Tr_Note, and Fill_HD parses it back. The
         // selected warehouse must be present in whLst, because Find gives null when there is no
         // match.
@@ -370,7 +370,6 @@ namespace ZalveRix.GUI.Transactions
         // detail row in the loop below.
         var HDID = this.HDDAL.Save(this.HDObj);
 
-        Item itemDAL = new Item();
         foreach (TransactionDT T in this.SLST)
         {
           T.Transaction_ID = HDID;
@@ -675,7 +674,7 @@ namespace ZalveRix.GUI.Transactions
 
     #endregion Cursoer Translation
 
-    private void dO(object sender, EventArgs e)
+    private void Operation_Click(object sender, EventArgs e)
     {
       this.Form_Operation(sender, e);
     }
@@ -687,9 +686,9 @@ namespace ZalveRix.GUI.Transactions
 
     private void btnFromFile_Click(object sender, EventArgs e)
     {
-      frmLoadItems frmStockTransaction = new frmLoadItems();
-      frmStockTransaction.ShowDialog();
-      foreach (item item in frmStockTransaction.itms)
+      frmLoadItems frm = new frmLoadItems();
+      frm.ShowDialog();
+      foreach (item item in frm.itms)
       {
         this.Add(item);
       }
@@ -1042,7 +1041,7 @@ namespace ZalveRix.GUI.Transactions
       this.btnNew.Text = "F1";
       this.btnNew.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
       this.btnNew.UseVisualStyleBackColor = false;
-      this.btnNew.Click += new System.EventHandler(this.dO);
+      this.btnNew.Click += new System.EventHandler(this.Operation_Click);
       // 
       // btnSave
       // 
@@ -1059,7 +1058,7 @@ namespace ZalveRix.GUI.Transactions
       this.btnSave.Text = "F2";
       this.btnSave.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
       this.btnSave.UseVisualStyleBackColor = false;
-      this.btnSave.Click += new System.EventHandler(this.dO);
+      this.btnSave.Click += new System.EventHandler(this.Operation_Click);
       // 
       // btnEdit
       // 
@@ -1076,7 +1075,7 @@ namespace ZalveRix.GUI.Transactions
       this.btnEdit.Text = "F3";
       this.btnEdit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
       this.btnEdit.UseVisualStyleBackColor = false;
-      this.btnEdit.Click += new System.EventHandler(this.dO);
+      this.btnEdit.Click += new System.EventHandler(this.Operation_Click);
       // 
       // btnCancel
       // 
@@ -1109,7 +1108,7 @@ namespace ZalveRix.GUI.Transactions
       this.btnSearch.Text = "F7";
       this.btnSearch.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
       this.btnSearch.UseVisualStyleBackColor = false;
-      this.btnSearch.Click += new System.EventHandler(this.dO);
+      this.btnSearch.Click += new System.EventHandler(this.Operation_Click);
       // 
       // btnPrint
       // 
@@ -1126,7 +1125,7 @@ namespace ZalveRix.GUI.Transactions
       this.btnPrint.Text = "F8";
       this.btnPrint.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
       this.btnPrint.UseVisualStyleBackColor = false;
-      this.btnPrint.Click += new System.EventHandler(this.dO);
+      this.btnPrint.Click += new System.EventHandler(this.Operation_Click);
       // 
       // btnExit
       // 
@@ -1144,7 +1143,7 @@ namespace ZalveRix.GUI.Transactions
       this.btnExit.Text = "خروج";
       this.btnExit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
       this.btnExit.UseVisualStyleBackColor = false;
-      this.btnExit.Click += new System.EventHandler(this.dO);
+      this.btnExit.Click += new System.EventHandler(this.Operation_Click);
       // 
       // lblTitle
       // 

@@ -69,11 +69,9 @@ namespace ZalveRix.Reports
             cmbSupplier.ValueMember = "Account_ID";
 
         }
-        private void frmPrices_Load(object sender, System.EventArgs e)
+        private void frmStockAmount_Load(object sender, System.EventArgs e)
         {
-            cReports rpt = new cReports();
             cItemGroup objGroup = new cItemGroup();
-            rpt = null;
             DataTable dtGroup = objGroup.GetItemsGroups(Lang);
             cmbGroups.DataSource = dtGroup;
             // The display column is taken by position, since its name depends on the language
@@ -116,26 +114,26 @@ namespace ZalveRix.Reports
             CItemPrices itmPrices = new CItemPrices();
 
             dtm = CreateItemPriceTable();
-            DataTable dbm = new DataTable();
+            DataTable dtItems = new DataTable();
             if (rdAllGroups.Checked)
             {
-                dbm = itmPrices.getItemsQty();
+                dtItems = itmPrices.getItemsQty();
             }
             if (rbGoups.Checked)
             {
                 int GrpID = int.Parse(cmbGroups.SelectedValue.ToString());
-                dbm = itmPrices.getItemsQty(GrpID);
+                dtItems = itmPrices.getItemsQty(GrpID);
 
             }
 
-            ArrayList stZer = new ArrayList();
-            sbar.Maximum = dbm.Rows.Count;
-            for (int i = 0; i < dbm.Rows.Count; i++)
+            ArrayList slices = new ArrayList();
+            sbar.Maximum = dtItems.Rows.Count;
+            for (int i = 0; i < dtItems.Rows.Count; i++)
             {
                 // Blance_Qty is the balance not yet matched to purchase rows. It shrinks as each
                 // row is taken whole.
-                decimal Blance_Qty = decimal.Parse(dbm.Rows[i][2].ToString());
-                DataTable dt = itmPrices.getItemPurchasePrices(int.Parse(dbm.Rows[i][0].ToString()));
+                decimal Blance_Qty = decimal.Parse(dtItems.Rows[i][2].ToString());
+                DataTable dt = itmPrices.getItemPurchasePrices(int.Parse(dtItems.Rows[i][0].ToString()));
 
                 decimal RemQty = 0;
                 for (int q = 0; q < dt.Rows.Count; q++)
@@ -156,7 +154,7 @@ namespace ZalveRix.Reports
                         singlePrice = decimal.Parse(dt.Rows[q]["Item_Price"].ToString()) / decimal.Parse(dt.Rows[q]["QtyinUnite"].ToString());
                         // Each taken slice is stored as "price|qty" text and parsed back below.
                         // The separator must not appear in the formatted decimals.
-                        stZer.Add(singlePrice.ToString() + "|" + Current_Qty.ToString());
+                        slices.Add(singlePrice.ToString() + "|" + Current_Qty.ToString());
                         Blance_Qty = RemQty;
                     }
                     else
@@ -167,21 +165,21 @@ namespace ZalveRix.Reports
                         // and an amount of 44.
                         DataRow row = dtm.NewRow();
                         singlePrice = decimal.Parse(dt.Rows[q]["Item_Price"].ToString()) / decimal.Parse(dt.Rows[q]["QtyinUnite"].ToString());
-                        stZer.Add(singlePrice.ToString() + "|" + Blance_Qty.ToString());
+                        slices.Add(singlePrice.ToString() + "|" + Blance_Qty.ToString());
                         decimal Qty = 0;
                         decimal Amount = 0;
-                        row[0] = dbm.Rows[i]["ItemCode"];
-                        row[1] = dbm.Rows[i]["ItemDescription"];
+                        row[0] = dtItems.Rows[i]["ItemCode"];
+                        row[1] = dtItems.Rows[i]["ItemDescription"];
                         // The quantity shown comes from the "Qty" column, rounded to 2 places. It
                         // may differ slightly from the balance walked above, so Amount is
                         // recomputed from the rounded figures.
-                        Qty = Math.Round(decimal.Parse(dbm.Rows[i]["Qty"].ToString()), 2);
+                        Qty = Math.Round(decimal.Parse(dtItems.Rows[i]["Qty"].ToString()), 2);
                         row[2] = Qty;
                         decimal totalAmount = 0;
                         char[] spl = { '|' };
-                        for (int x = 0; x < stZer.Count; x++)
+                        for (int x = 0; x < slices.Count; x++)
                         {
-                            string[] lst = stZer[x].ToString().Split(spl);
+                            string[] lst = slices[x].ToString().Split(spl);
                             decimal AVGPrice = decimal.Parse(lst[0]);
                             decimal AVGQty = decimal.Parse(lst[1]);
                             totalAmount += AVGQty * AVGPrice;
@@ -200,12 +198,12 @@ namespace ZalveRix.Reports
                         dtm.Rows.Add(row);
                         // The slice list is reset per item so prices from one item never leak into
                         // the next.
-                        stZer = new ArrayList();
+                        slices = new ArrayList();
                         break;
                     }
                 }
                 // An item whose purchase rows never cover its balance gets no row at all. Its
-                // slices stay in stZer, and the progress bar still advances.
+                // slices stay in the list, and the progress bar still advances.
                 if (sbar.Value < i) sbar.Value = i;
             }
             dgView.DataSource = dtm;
@@ -884,7 +882,7 @@ namespace ZalveRix.Reports
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "frmStockAmount";
             this.Text = "رصيد المخزون";
-            this.Load += new System.EventHandler(this.frmPrices_Load);
+            this.Load += new System.EventHandler(this.frmStockAmount_Load);
             this.Controls.SetChildIndex(this.ptrInfo, 0);
             this.Controls.SetChildIndex(this.dgView, 0);
             this.Controls.SetChildIndex(this.lblTitle, 0);
